@@ -1,0 +1,45 @@
+/*
+ * Wraps ParameterType in a struct with implicit conversions both ways, so either type can be
+ * passed where the other is expected without a cast. ForgeParameterTypeIdE exposes the
+ * ParameterType values used here under short names.
+ */
+using Autodesk.Revit.DB;
+
+namespace zalrator.WireInConduit.Extensions.Parameters
+{
+    public struct ForgeParameterTypeE
+    {
+        private ParameterType type;
+
+        private ForgeParameterTypeE(ParameterType value)
+        {
+            this.type = value;
+        }
+
+        // Summary:
+        //     Convert from ParameterType.
+        public static implicit operator ForgeParameterTypeE(ParameterType value)
+        {
+            return new ForgeParameterTypeE(value);
+        }
+
+        // Summary:
+        //     Convert to ParameterType.
+        public static implicit operator ParameterType(ForgeParameterTypeE type)
+        {
+            return type.type;
+        }
+    }
+
+    public static class ForgeParameterTypeIdE
+    {
+        public static ParameterType Text = ParameterType.Text;
+        public static ParameterType YesNo = ParameterType.YesNo;
+        public static ParameterType Length = ParameterType.Length;
+        public static ParameterType Integer = ParameterType.Integer;
+        /// <summary>
+        /// The name Current maps to ParameterType.ElectricalCurrent, not to a type called Current.
+        /// </summary>
+        public static ParameterType Current = ParameterType.ElectricalCurrent;
+    }
+}

@@ -1,0 +1,65 @@
+/*
+ * Sets up a colour window for wire routes. The constructor loads the XAML, sizes the window, gives
+ * four buttons images taken from embedded resources, attaches the shared close handling and sets
+ * the window icon.
+ */
+using zalrator.Revit.UI;
+using zalrator.WireInConduit.Revit.Views.Extensions;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace zalrator.WireInConduit.Revit.Views
+{
+    /// <summary>
+    /// Interaction logic for WireRouteColorView.xaml
+    /// </summary>
+    public partial class WireRouteColorView : Window
+    {
+        public WireRouteColorView()
+        {
+            InitializeComponent();
+
+            InitializeWindow();
+            InitializeContent();
+
+            this.InitializeCloseEvents();
+
+            Icon = Resource.WireInConduitLogo.GetBitmapSource();
+        }
+
+        /// <summary>
+        /// Each of the four buttons gets only an image, right-aligned and centred vertically. In
+        /// order, the images are select, paint, reset and sync.
+        /// </summary>
+        private void InitializeContent()
+        {
+            // Content
+            FirstIconButton.Content = new Image() { Source = SelectedImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
+            SecondIconButton.Content = new Image() { Source = SetImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
+            ThirdIconButton.Content = new Image() { Source = ResetImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
+            FourthIconButton.Content = new Image() { Source = SyncImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
+        }
+
+        private void InitializeWindow()
+        {
+            Width = 400;
+            Height = 440;
+
+            // The minimums equal the starting size of 400 by 440, so the window can grow but never
+            // shrink below that.
+            MinWidth = Width;
+            MinHeight = Height;
+
+            this.InitializeWindow(true);
+        }
+
+        /// <summary>
+        /// These properties read the resource each time they are used instead of caching an image.
+        /// </summary>
+        private ImageSource SelectedImage => Resource.Select.GetBitmapSource();
+        private ImageSource SetImage => Resource.Paint.GetBitmapSource();
+        private ImageSource ResetImage => Resource.Reset.GetBitmapSource();
+        private ImageSource SyncImage => Resource.Sync.GetBitmapSource();
+    }
+}
