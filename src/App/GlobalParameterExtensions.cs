@@ -9,6 +9,7 @@
  */
 using Autodesk.Revit.DB;
 using zalrator.Revit.ExtensibleParameter.Services;
+using zalrator.WireInConduit.Extensions.Parameters;
 using System.Collections.Generic;
 
 namespace App

@@ -7,25 +7,25 @@ using Autodesk.Revit.DB;
 
 namespace zalrator.WireInConduit.Extensions.Parameters
 {
-    public struct ForgeParameterTypeE
+    public struct ForgeParameterType
     {
         private ParameterType type;
 
-        private ForgeParameterTypeE(ParameterType value)
+        private ForgeParameterType(ParameterType value)
         {
             this.type = value;
         }
 
         // Summary:
         //     Convert from ParameterType.
-        public static implicit operator ForgeParameterTypeE(ParameterType value)
+        public static implicit operator ForgeParameterType(ParameterType value)
         {
-            return new ForgeParameterTypeE(value);
+            return new ForgeParameterType(value);
         }
 
         // Summary:
         //     Convert to ParameterType.
-        public static implicit operator ParameterType(ForgeParameterTypeE type)
+        public static implicit operator ParameterType(ForgeParameterType type)
         {
             return type.type;
         }

@@ -15,13 +15,11 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
-using zalrator.Revit.DB.Async;
 using zalrator.Revit.Mvvm;
 using zalrator.Revit.UI;
 using zalrator.WireInConduit.Models;
 using zalrator.WireInConduit.Revit.Views.Extensions;
 using zalrator.WireInConduit.Revit.Models;
-using zalrator.WireInConduit.Revit.Models.Domains.Circuits;
 using zalrator.WireInConduit.Revit.Models.Custom;
 using Resources;
 

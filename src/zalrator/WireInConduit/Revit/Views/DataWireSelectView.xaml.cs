@@ -12,13 +12,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using zalrator.Revit.DB.Async;
 using zalrator.Revit.Mvvm;
-using zalrator.Revit.UI.Tasks;
 using zalrator.WireInConduit.Models;
 using zalrator.WireInConduit.Revit.Views.Extensions;
 using zalrator.WireInConduit.Revit.Models;
-using zalrator.WireInConduit.Revit.Models.Domains.Wires;
 using zalrator.WireInConduit.Revit.Models.Custom;
 
 namespace zalrator.WireInConduit.Revit.Views

@@ -5,7 +5,6 @@
  * Cancel returns false.
  */
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Events;
 using zalrator.WireInConduit.Revit.Views.Extensions;
 using System.Linq;
 using System.Collections.Generic;

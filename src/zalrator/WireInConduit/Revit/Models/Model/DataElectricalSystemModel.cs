@@ -131,7 +131,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
         [ReadOnly(true)]
         [Browsable(false)]
-        public IList<WireType> WireTypes => WireTypeCatalog.GetWireTypes(this.electricalSystem.Document.Settings.ElectricalSetting);
+        public IList<WireType> WireTypes => WireTypeCatalog.GetElectricalWireType(this.electricalSystem.Document.Settings.ElectricalSetting);
 
         [DisplayName("WireSize")]
         [Browsable(true)]

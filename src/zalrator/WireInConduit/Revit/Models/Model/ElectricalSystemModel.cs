@@ -14,6 +14,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using System.Linq;
 using zalrator.Revit.ExtensibleParameter.Parameters;
+using zalrator.WireInConduit.Extensions.Parameters;
 using zalrator.WireInConduit.Revit.Core.Circuit.Extensions;
 using zalrator.WireInConduit.Revit.Extensions;
 using zalrator.WireInConduit.Revit.Services;
@@ -177,9 +178,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 if (string.Equals(this.PanelName, value, StringComparison.Ordinal)) return;
                 var panelName1 = PanelName;
                 // The name is written onto the panel element itself, not onto the circuit, through
-                // ParameterWriter.A with the panel name parameter. Only PanelName is reported,
+                // ParameterWriter.SetParameterValue with the panel name parameter. Only PanelName is reported,
                 // although ToString also uses it.
-                ParameterWriter.A(m_ElectricalSystem.BaseEquipment, BuiltInParameter.RBS_ELEC_PANEL_NAME, value);
+                ParameterWriter.SetParameterValue(m_ElectricalSystem.BaseEquipment, BuiltInParameter.RBS_ELEC_PANEL_NAME, value);
                 OnPropertyChanged(nameof(PanelName), panelName1, PanelName);
             }
         }
@@ -677,13 +678,13 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         private string WireSize { get => this.m_ElectricalSystem.WireSizeString; }
 
         /// <summary>
-        /// Text produced by ElectricalSystemFormatter.i from the circuit, re-read after panel and
+        /// Text produced by ElectricalSystemFormatter.Phases from the circuit, re-read after panel and
         /// load name changes.
         /// </summary>
         [DisplayName("ABC")]
         [Browsable(true)]
         [MaxLength(32)]
-        public string Phases { get => ElectricalSystemFormatter.i(this.m_ElectricalSystem); }
+        public string Phases { get => ElectricalSystemFormatter.Phases(this.m_ElectricalSystem); }
 
         [DisplayName("Length")]
         [Browsable(false)]
@@ -694,7 +695,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
         [ReadOnly(true)]
         [Browsable(false)]
-        public IList<WireType> WireTypes { get => WireTypeCatalog.A(this.m_ElectricalSystem.Document.Settings.ElectricalSetting); }
+        public IList<WireType> WireTypes { get => WireTypeCatalog.GetElectricalWireType(this.m_ElectricalSystem.Document.Settings.ElectricalSetting); }
 
         [ReadOnly(true)]
         [Browsable(false)]
@@ -737,7 +738,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         }
         #endregion
         /// <summary>
-        /// Keeps electrical equipment family instances whose PartTypeResolver.A result is one of
+        /// Keeps electrical equipment family instances whose PartTypeResolver.GetPartType result is one of
         /// the four listed types and whose distribution system parameter exists and holds a valid
         /// id. Equipment without a distribution system is left out of the list.
         /// </summary>
@@ -756,7 +757,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 .OfCategory(BuiltInCategory.OST_ElectricalEquipment)
                 .OfClass(typeof(FamilyInstance))
                 .Cast<FamilyInstance>()
-                .Where(e => panelTypes.Contains(PartTypeResolver.A(e)))
+                .Where(e => panelTypes.Contains(PartTypeResolver.GetPartType(e)))
                 .Where(e => e.get_Parameter(BuiltInParameter.RBS_FAMILY_CONTENT_DISTRIBUTION_SYSTEM) is Parameter parameter && parameter.AsElementId() != ElementId.InvalidElementId)
                 .ToList();
         }

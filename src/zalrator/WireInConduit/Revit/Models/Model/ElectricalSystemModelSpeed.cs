@@ -9,6 +9,7 @@
  */
 using App;
 using zalrator.Revit.ExtensibleParameter.Parameters;
+using zalrator.WireInConduit.Extensions.Parameters;
 using Parameters = zalrator.WireInConduit.Revit.Core.Circuit.Extensions.Parameters;
 using zalrator.WireInConduit.Revit.Extensions;
 using zalrator.WireInConduit.Revit.Properties;
@@ -106,7 +107,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         #region System
 
         [DisplayName("Name")]
-        public string Name => _electricalSystem.Name();
+        public string Name => ElectricalSystemFormatter.GetName(_electricalSystem);
 
         /// <summary>
         /// Null when the system has no base equipment; used only by ToString.

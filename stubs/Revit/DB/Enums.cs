@@ -1,0 +1,50 @@
+/*
+ * Stand-in for the enumerations of Revit's API that this add-in names. Only the members it uses
+ * (and a few the stand-in itself needs) are listed; the numbers are the stand-in's own.
+ */
+namespace Autodesk.Revit.DB
+{
+    public enum BuiltInCategory
+    {
+        INVALID = -1,
+        OST_ElectricalEquipment = -2000,
+        OST_ElectricalFixtures = -2001,
+        OST_LightingDevices = -2002,
+        OST_LightingFixtures = -2003,
+        OST_ElectricalCircuit = -2004,
+        OST_Wire = -2005,
+        OST_GenericAnnotation = -2006,
+        OST_Views = -2007,
+        OST_Schedules = -2008,
+    }
+
+    public enum BuiltInParameter
+    {
+        INVALID = -1,
+        RBS_ELEC_CIRCUIT_TYPE = -1000,
+        RBS_ELEC_CKT_INSTANCE_NAME = -1001,
+        RBS_ELEC_PANEL_NAME = -1002,
+        RBS_FAMILY_CONTENT_DISTRIBUTION_SYSTEM = -1003,
+        FAMILY_CONTENT_PART_TYPE = -1004,
+        RBS_ELEC_CIRCUIT_LENGTH_PARAM = -1005,
+        RBS_ELEC_APPARENT_CURRENT_PARAM = -1006,
+    }
+
+    public enum StorageType { None, Integer, Double, String, ElementId }
+
+    public enum ParameterType { Invalid, Text, Integer, Number, Length, YesNo, ElectricalCurrent, ElectricalPotential, ElectricalTemperature, Material }
+
+    public enum BuiltInParameterGroup { INVALID = -1, PG_ELECTRICAL, PG_ELECTRICAL_ENGINEERING, PG_DATA, PG_TEXT }
+
+    public enum PartType { Undefined, PanelBoard, Transformer, SwitchBoard, EquipmentSwitch, OtherPanel }
+
+    public enum ViewFamily { Invalid, Drafting, FloorPlan, Schedule }
+
+    public enum ViewDiscipline { Architectural = 1, Structural = 2, Mechanical = 4, Electrical = 8, Plumbing = 16, Coordination = 4095 }
+
+    public enum ViewDetailLevel { Undefined, Coarse, Medium, Fine }
+
+    public enum ViewDuplicateOption { Duplicate, AsDependent }
+
+    public enum TransactionStatus { Uninitialized, Started, Committed, RolledBack }
+}
