@@ -87,9 +87,17 @@ namespace Autodesk.Revit.DB
     {
         public Color ProjectionLineColor { get; private set; } = Color.InvalidColorValue;
 
+        public Color SurfaceForegroundPatternColor { get; private set; } = Color.InvalidColorValue;
+
         public OverrideGraphicSettings SetProjectionLineColor(Color color)
         {
             ProjectionLineColor = color;
+            return this;
+        }
+
+        public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color color)
+        {
+            SurfaceForegroundPatternColor = color;
             return this;
         }
     }

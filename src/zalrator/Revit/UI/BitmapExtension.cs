@@ -3,9 +3,8 @@
  * name, ignoring case, so callers pass just the file name ("Select.png"). The image is decoded
  * fully and frozen, so the stream can close and the bitmap can cross threads.
  */
-using System;
-using System.Linq;
 using System.Windows.Media.Imaging;
+using ManifestResources;
 
 namespace zalrator.Revit.UI
 {
@@ -18,12 +17,7 @@ namespace zalrator.Revit.UI
         {
             if (string.IsNullOrEmpty(resourceName))
                 return null;
-            var assembly = typeof(BitmapExtension).Assembly;
-            var name = assembly.GetManifestResourceNames()
-                .FirstOrDefault(n => n.EndsWith(resourceName, StringComparison.OrdinalIgnoreCase));
-            if (name == null)
-                return null;
-            using (var stream = assembly.GetManifestResourceStream(name))
+            using (var stream = typeof(BitmapExtension).Assembly.OpenResourceStream(resourceName))
             {
                 if (stream == null)
                     return null;

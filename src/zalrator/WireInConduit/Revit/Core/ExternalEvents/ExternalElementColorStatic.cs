@@ -1,0 +1,57 @@
+/*
+ * Colours elements in the active view: the elements added since the last Clear get their colour
+ * as an override of their projection lines (lines) and surface pattern (surface), and the ones
+ * coloured before that are no longer in the set lose their override. With SelectElements on,
+ * the coloured elements are also selected.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace zalrator.WireInConduit.Revit.Core.ExternalEvents
+{
+    public class ExternalElementColorStatic : ExternalEventHandler
+    {
+        private readonly bool surface;
+        private readonly bool lines;
+        private readonly Dictionary<ElementId, Color> colors = new Dictionary<ElementId, Color>();
+        private readonly HashSet<ElementId> colored = new HashSet<ElementId>();
+
+        public ExternalElementColorStatic(bool surface, bool lines)
+        {
+            this.surface = surface;
+            this.lines = lines;
+        }
+
+        public static bool SelectElements { get; set; }
+
+        public void Add(ICollection<ElementId> elementIds, Color color)
+        {
+            foreach (var elementId in elementIds)
+                colors[elementId] = color;
+        }
+
+        public void Clear() => colors.Clear();
+
+        protected override void Execute(UIDocument uiDocument, Document document)
+        {
+            var view = document.ActiveView;
+            foreach (var elementId in colored.Where(id => !colors.ContainsKey(id)).ToList())
+            {
+                view.SetElementOverrides(elementId, new OverrideGraphicSettings());
+                colored.Remove(elementId);
+            }
+            foreach (var color in colors)
+            {
+                var settings = new OverrideGraphicSettings();
+                if (lines) settings.SetProjectionLineColor(color.Value);
+                if (surface) settings.SetSurfaceForegroundPatternColor(color.Value);
+                view.SetElementOverrides(color.Key, settings);
+                colored.Add(color.Key);
+            }
+            if (SelectElements)
+                uiDocument.Selection.SetElementIds(colors.Keys.ToList());
+        }
+    }
+}
