@@ -1,15 +1,65 @@
 /*
- * Plays Revit's part for the add-in: builds a small model on the stand-in. The start of the add-in
- * is added with the commands.
+ * Plays Revit's part for the add-in, and no more, on the stand-in: builds a small model, starts the
+ * add-in as Revit does (App.OnStartup), lists the buttons it adds, and runs each button's command
+ * on the model, letting Revit's idle time run what the commands raised. WPF cannot run here, so a
+ * command stops where its window would open; the example says so and goes on.
  */
+using System;
+using System.IO;
+using System.Reflection;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
 namespace WireInConduit.Example
 {
     internal static class Program
     {
         private static int Main()
         {
-            StandInModel.Sample();
+            var model = StandInModel.Sample();
+            var uiDocument = new UIDocument(model.Document) { ActiveView = model.Plan };
+            var revit = new UIApplication(uiDocument);
+            var ribbon = new UIControlledApplication();
+            var app = new zalrator.WireInConduit.Revit.App();
+
+            Console.WriteLine("OnStartup: " + app.OnStartup(ribbon));
+            foreach (var panel in ribbon.GetRibbonPanels())
+            {
+                foreach (PushButton button in panel.GetItems())
+                    Console.WriteLine($"  [{panel.Name}] {button.ItemText}: {button.ClassName}");
+            }
+
+            foreach (var panel in ribbon.GetRibbonPanels())
+            {
+                foreach (PushButton button in panel.GetItems())
+                {
+                    var command = (IExternalCommand)Activator.CreateInstance(Assembly.LoadFrom(button.AssemblyName).GetType(button.ClassName));
+                    var message = string.Empty;
+                    try
+                    {
+                        Console.WriteLine($"{button.ItemText}: {command.Execute(new ExternalCommandData(revit), ref message, new ElementSet())}");
+                    }
+                    catch (Exception e) when (IsWpfMissing(e))
+                    {
+                        Console.WriteLine($"{button.ItemText}: stops where its window opens (WPF cannot run on this machine); the command's transaction is rolled back");
+                    }
+                    revit.Idle();
+                }
+            }
+
+            Console.WriteLine("OnShutdown: " + app.OnShutdown(ribbon));
             return 0;
+        }
+
+        /// <summary>A WPF type that cannot load, somewhere in the exception's causes.</summary>
+        private static bool IsWpfMissing(Exception e)
+        {
+            for (; e != null; e = e.InnerException)
+            {
+                if ((e is FileNotFoundException || e is TypeLoadException) && (e.Message.Contains("Presentation") || e.Message.Contains("WindowsBase")))
+                    return true;
+            }
+            return false;
         }
     }
 }

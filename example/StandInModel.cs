@@ -1,8 +1,9 @@
 /*
- * Builds a model on the Revit stand-in the way a user draws one in Revit: panels with their part
- * type and distribution system, copper wire types with their wire sizes, and circuits of loads
- * connected to a panel. Everything is created in one transaction, which stays open until Commit.
- * The example runs the add-in on Sample(); the tests build their own models with it.
+ * Builds a model on the Revit stand-in the way a user draws one in Revit: the view types and a
+ * floor plan a new project has, panels with their part type and distribution system, copper wire
+ * types with their wire sizes, and circuits of loads connected to a panel with a wire drawn in the
+ * plan. Everything is created in one transaction, which stays open until Commit. The example runs
+ * the add-in on Sample(); the tests build their own models with it.
  */
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
@@ -18,9 +19,14 @@ namespace WireInConduit.Example
         {
             transaction = new Transaction(Document, "Model");
             transaction.Start();
+            new ViewFamilyType(Document, "Drafting View", ViewFamily.Drafting);
+            var floorPlan = new ViewFamilyType(Document, "Floor Plan", ViewFamily.FloorPlan);
+            Plan = ViewPlan.Create(Document, floorPlan.Id, Level.Create(Document, 0).Id);
         }
 
         public Document Document { get; } = new Document();
+
+        public ViewPlan Plan { get; }
 
         public void Commit() => transaction.Commit();
 
@@ -36,6 +42,8 @@ namespace WireInConduit.Example
             model.Circuit(lighting, copper, 12.2, "Lighting office", 90);
             model.Circuit(power, copper, 18.4, "Sockets kitchen", 40, BuiltInCategory.OST_ElectricalFixtures);
             model.Circuit(power, copperEpr, 27.9, "Shower", 30, BuiltInCategory.OST_ElectricalEquipment, 2);
+            GlobalParameter.Create(model.Document, "Voltage", ParameterType.ElectricalPotential).SetValue(new DoubleParameterValue(220));
+            GlobalParameter.Create(model.Document, "Project", ParameterType.Text).SetValue(new StringParameterValue("Office, ground floor"));
             model.Commit();
             return model;
         }
@@ -67,7 +75,7 @@ namespace WireInConduit.Example
             return setting.AddWireType(name, material, rating, setting.AddInsulationType(rating, "PVC"));
         }
 
-        /// <summary>A circuit feeding one load, connected to the panel; length in metres.</summary>
+        /// <summary>A circuit feeding one load, connected to the panel, with its wire drawn in the plan; length in metres.</summary>
         public ElectricalSystem Circuit(FamilyInstance panel, WireType wireType, double current, string loadName, double lengthMetres = 20,
             BuiltInCategory loadCategory = BuiltInCategory.OST_LightingFixtures, int poles = 1)
         {
@@ -79,6 +87,7 @@ namespace WireInConduit.Example
             circuit.ApparentCurrent = current;
             circuit.Length = UnitUtils.ConvertToInternalUnits(lengthMetres, DisplayUnitType.DUT_METERS);
             if (panel != null) circuit.SelectPanel(panel);
+            new Wire(Document, wireType, circuit, Plan);
             return circuit;
         }
     }

@@ -1,7 +1,7 @@
 /*
  * Stand-in for Revit's views: View with its settings, element colour overrides and dependent
- * copies, drafting views created from a drafting view family type, and the Color the overrides
- * and schedules use. View names are unique in a document, as in Revit.
+ * copies, drafting views and floor plans (of a level) created from their view family type, and
+ * the Color the overrides and schedules use. View names are unique in a document, as in Revit.
  */
 using System;
 using System.Collections.Generic;
@@ -71,6 +71,38 @@ namespace Autodesk.Revit.DB
             while (names.Contains("Drafting " + number)) number++;
             return new ViewDrafting(document, "Drafting " + number);
         }
+    }
+
+    public class ViewPlan : View
+    {
+        private ViewPlan(Document document, string name, ElementId levelId) : base(document, name)
+        {
+            GenLevel = (Level)document.GetElement(levelId);
+        }
+
+        public Level GenLevel { get; }
+
+        /// <summary>Needs the id of a floor plan view family type; the plan is named after its level.</summary>
+        public static ViewPlan Create(Document document, ElementId viewFamilyTypeId, ElementId levelId)
+        {
+            if (!(document.GetElement(viewFamilyTypeId) is ViewFamilyType type) || type.ViewFamily != ViewFamily.FloorPlan)
+                throw new ArgumentException("The type is not a floor plan view family type.");
+            if (!(document.GetElement(levelId) is Level level))
+                throw new ArgumentException("The element is not a level.");
+            return new ViewPlan(document, level.Name, levelId);
+        }
+    }
+
+    public class Level : Element
+    {
+        private Level(Document document, double elevation) : base(document)
+        {
+            Elevation = elevation;
+        }
+
+        public double Elevation { get; }
+
+        public static Level Create(Document document, double elevation) => new Level(document, elevation) { Name = "Level " + elevation };
     }
 
     public class ViewFamilyType : ElementType
