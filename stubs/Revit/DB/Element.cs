@@ -226,25 +226,31 @@ namespace Autodesk.Revit.DB
         public View View { get; set; }
     }
 
-    public class ElementSet : IEnumerable
+    /// <summary>The stand-in's collections of API objects: counted, indexed and enumerated in the order filled.</summary>
+    public abstract class ApiObjectSet<T> : IEnumerable
     {
-        private readonly List<Element> elements = new List<Element>();
+        internal readonly List<T> Items;
 
-        public int Size => elements.Count;
-        public bool IsEmpty => elements.Count == 0;
+        protected ApiObjectSet(IEnumerable<T> items = null) { Items = items?.ToList() ?? new List<T>(); }
 
-        public bool Insert(Element element)
+        public int Size => Items.Count;
+        public bool IsEmpty => Items.Count == 0;
+        public bool Contains(T item) => Items.Contains(item);
+        public T get_Item(int index) => Items[index];
+        public IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        /// <summary>Adds an item not yet in the set.</summary>
+        public bool Insert(T item)
         {
-            if (elements.Contains(element)) return false;
-            elements.Add(element);
+            if (item == null || Items.Contains(item)) return false;
+            Items.Add(item);
             return true;
         }
+    }
 
-        public bool Contains(Element element) => elements.Contains(element);
-
-        public ElementSetIterator ForwardIterator() => new ElementSetIterator(elements);
-
-        public IEnumerator GetEnumerator() => elements.GetEnumerator();
+    public class ElementSet : ApiObjectSet<Element>
+    {
+        public ElementSetIterator ForwardIterator() => new ElementSetIterator(Items);
     }
 
     public class ElementSetIterator : IEnumerator

@@ -283,26 +283,14 @@ namespace Autodesk.Revit.DB
         internal override GeometryObject Transformed(Transform t) => new Edge(t.OfPoint(start), t.OfPoint(end));
     }
 
-    public class FaceArray : IEnumerable
+    public class FaceArray : ApiObjectSet<Face>
     {
-        private readonly List<Face> items;
-
-        internal FaceArray(IEnumerable<Face> items) { this.items = items?.ToList() ?? new List<Face>(); }
-
-        public int Size => items.Count;
-        public Face get_Item(int index) => items[index];
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal FaceArray(IEnumerable<Face> items) : base(items) { }
     }
 
-    public class EdgeArray : IEnumerable
+    public class EdgeArray : ApiObjectSet<Edge>
     {
-        private readonly List<Edge> items;
-
-        internal EdgeArray(IEnumerable<Edge> items) { this.items = items?.ToList() ?? new List<Edge>(); }
-
-        public int Size => items.Count;
-        public Edge get_Item(int index) => items[index];
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal EdgeArray(IEnumerable<Edge> items) : base(items) { }
     }
 
     public class Solid : GeometryObject

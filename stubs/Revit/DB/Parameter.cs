@@ -159,32 +159,12 @@ namespace Autodesk.Revit.DB
         public string Description { get; set; } = "";
     }
 
-    public class ParameterMap : IEnumerable
+    public class ParameterMap : ApiObjectSet<Parameter>
     {
-        private readonly List<Parameter> parameters;
-
-        internal ParameterMap(IEnumerable<Parameter> parameters) { this.parameters = parameters.ToList(); }
-
-        public int Size => parameters.Count;
-        public IEnumerator GetEnumerator() => parameters.GetEnumerator();
+        internal ParameterMap(IEnumerable<Parameter> parameters) : base(parameters) { }
     }
 
-    public class CategorySet : IEnumerable
-    {
-        private readonly List<Category> categories = new List<Category>();
-
-        public int Size => categories.Count;
-
-        public bool Insert(Category category)
-        {
-            if (category == null || categories.Contains(category)) return false;
-            categories.Add(category);
-            return true;
-        }
-
-        public bool Contains(Category category) => categories.Contains(category);
-        public IEnumerator GetEnumerator() => categories.GetEnumerator();
-    }
+    public class CategorySet : ApiObjectSet<Category> { }
 
     public abstract class ElementBinding
     {

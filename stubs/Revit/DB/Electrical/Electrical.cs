@@ -131,8 +131,8 @@ namespace Autodesk.Revit.DB.Electrical
         public WireSize AddWireSize(string size, double ampacity, bool inUse = true)
         {
             var wireSize = new WireSize(size, ampacity, inUse);
-            Document.Write(() => WireSizes.Remove(wireSize));
-            WireSizes.Add(wireSize);
+            Document.Write(() => WireSizes.Items.Remove(wireSize));
+            WireSizes.Insert(wireSize);
             return wireSize;
         }
     }
@@ -162,25 +162,9 @@ namespace Autodesk.Revit.DB.Electrical
     }
 
     /// <summary>Wire sizes in the order they were added.</summary>
-    public class WireSizeSet : IEnumerable
-    {
-        private readonly List<WireSize> sizes = new List<WireSize>();
+    public class WireSizeSet : ApiObjectSet<WireSize> { }
 
-        public int Size => sizes.Count;
-        internal void Add(WireSize size) => sizes.Add(size);
-        internal void Remove(WireSize size) => sizes.Remove(size);
-        public IEnumerator GetEnumerator() => sizes.GetEnumerator();
-    }
-
-    public class WireTypeSet : IEnumerable
-    {
-        private readonly List<WireType> types = new List<WireType>();
-
-        public int Size => types.Count;
-        internal void Add(WireType type) => types.Add(type);
-        internal void Remove(WireType type) => types.Remove(type);
-        public IEnumerator GetEnumerator() => types.GetEnumerator();
-    }
+    public class WireTypeSet : ApiObjectSet<WireType> { }
 
     /// <summary>The document's electrical settings; what it adds needs an open transaction.</summary>
     public class ElectricalSetting
@@ -200,8 +184,8 @@ namespace Autodesk.Revit.DB.Electrical
         public WireType AddWireType(string name, WireMaterialType material, TemperatureRatingType temperatureRating, InsulationType insulation)
         {
             var type = new WireType(document, name) { WireMaterial = material, TemperatureRating = temperatureRating, Insulation = insulation };
-            document.Write(() => WireTypes.Remove(type));
-            WireTypes.Add(type);
+            document.Write(() => WireTypes.Items.Remove(type));
+            WireTypes.Insert(type);
             return type;
         }
     }
