@@ -44,8 +44,11 @@ namespace zalrator.Windows.Controls
                     Margin = new Thickness(4, 2, 8, 2),
                     VerticalAlignment = VerticalAlignment.Center
                 };
-                var binding = new Binding(property.Name)
+                // The path holds the descriptor itself, so names that are no identifiers (the
+                // global parameters' names) bind as well.
+                var binding = new Binding
                 {
+                    Path = new PropertyPath("(0)", property),
                     Source = source,
                     Mode = property.IsReadOnly ? BindingMode.OneWay : BindingMode.TwoWay
                 };
