@@ -314,9 +314,9 @@ namespace App
             // Writes one log line per cell of the summary section, stating whether that cell's
             // style may be overridden.
             TableSectionData section = schedule.GetTableData().GetSectionData(SectionType.Summary);
-            for (int row = 0; row < section.LastRowNumber; row++)
+            for (int row = 0; row <= section.LastRowNumber; row++)
             {
-                for (int column = 0; column < section.LastColumnNumber; column++)
+                for (int column = 0; column <= section.LastColumnNumber; column++)
                 {
                     Log.WriteLine(string.Format(StringTable.LoadString545(), row, column, section.AllowOverrideCellStyle(row, column)), StringTable.LoadString546(), StringTable.LoadString547(), 411);
                 }
