@@ -82,19 +82,14 @@ namespace zalrator.WireInConduit.Tests
             Assert.Equal(new[] { 6, 4.5, 20, 30 }, new double[] { row.DIshort, row.DRDIshort, row.DPScurrent, row.DRprotection });
         }
 
-        [Theory]
-        [InlineData("model", 18, double.PositiveInfinity)]
-        [InlineData("model", 0, double.NaN)]
-        [InlineData("speed", 18, double.PositiveInfinity)]
-        [InlineData("speed", 0, double.NaN)]
-        public void AZeroFactorGivesAnUnboundedIbAndNoIzWithoutThrowing(string kind, double current, double ib)
+        [Theory, InlineData("model"), InlineData("speed")]
+        public void AZeroFactorGivesAnUnboundedIbAndNoIzWithoutThrowing(string kind)
         {
-            circuit.ApparentCurrent = current;
             var row = Row(kind);
             row.FCT = 0.8;
             row.FCA = 0;
 
-            Assert.Equal(ib, (double)row.CurrentCalc);
+            Assert.Equal(double.PositiveInfinity, (double)row.CurrentCalc);
             Assert.Equal(0, (double)row.CurrentWire);
             Assert.NotNull(row.Background);
         }

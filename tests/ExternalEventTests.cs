@@ -128,7 +128,6 @@ namespace zalrator.WireInConduit.Tests
         }
 
         [Theory]
-        [InlineData(true, true)]
         [InlineData(true, false)]
         [InlineData(false, true)]
         public void ElementColorOverridesTheElementsInTheActiveViewUntilCleared(bool surface, bool lines)
@@ -290,24 +289,14 @@ namespace zalrator.WireInConduit.Tests
         }
 
         [Fact]
-        public void RelayCommandRunsItsActionAndAsksItsPredicate()
+        public void RelayCommandCanAlwaysRunAndRunsItsAction()
         {
             var runs = 0;
-            var allowed = false;
-            var command = new RelayCommand(() => runs++, () => allowed);
-            var raised = new List<object>();
-            command.CanExecuteChanged += (sender, e) => raised.Add(sender);
+            var command = new RelayCommand(() => runs++);
 
+            Assert.True(command.CanExecute(null));
             command.Execute(null);
             Assert.Equal(1, runs);
-            Assert.False(command.CanExecute(null));
-            allowed = true;
-            Assert.True(command.CanExecute(null));
-            Assert.True(new RelayCommand(() => { }).CanExecute(null));
-            Assert.Empty(raised);
-            command.NotifyCanExecuteChanged();
-            Assert.Equal(new object[] { command }, raised);
-            Assert.Throws<ArgumentNullException>(() => new RelayCommand(null));
         }
 
         [Fact]

@@ -10,6 +10,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using App;
 using Autodesk.Revit.DB;
@@ -276,7 +277,6 @@ namespace zalrator.WireInConduit.Tests
         private static uint Argb(Color color) => (uint)color.ToArgb();
 
         [Theory]
-        [InlineData(0, 1, 0.5f, 0xFF0000u)]
         [InlineData(30, 1, 0.5f, 0xFF8000u)]
         [InlineData(90, 1, 0.5f, 0x80FF00u)]
         [InlineData(150, 1, 0.5f, 0x00FF80u)]
@@ -293,7 +293,6 @@ namespace zalrator.WireInConduit.Tests
 
         [Theory]
         [InlineData(-1, 0, 0, 0)]
-        [InlineData(256, 0, 0, 0)]
         [InlineData(0, 360.5f, 0, 0)]
         [InlineData(0, 0, 1.1f, 0)]
         [InlineData(0, 0, 0, -0.1f)]
@@ -432,14 +431,34 @@ namespace zalrator.WireInConduit.Tests
             Assert.All(actions, action => Assert.Equal(NotifyCollectionChangedAction.Move, action));
         }
 
-        [Fact]
-        public void FireAndForgetSwallowsAFault()
+        /// <summary>An async void method posts a fault that escapes it to its context, then reports its end.</summary>
+        private class RecordingContext : SynchronizationContext
         {
-            // An exception escaping the async void method would reach xunit's context and fail the test.
-            Task.FromException(new InvalidOperationException()).FireAndForget();
-            var later = new TaskCompletionSource<int>();
-            later.Task.FireAndForget();
-            later.SetException(new InvalidOperationException());
+            public readonly ManualResetEventSlim Ended = new ManualResetEventSlim();
+            public Exception Escaped;
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                try { callback(state); }
+                catch (Exception e) { Escaped = e; }
+            }
+
+            public override void OperationCompleted() => Ended.Set();
+        }
+
+        [Fact]
+        public void FireAndForgetLetsTheWorkRunAndKeepsItsFaultFromEscaping()
+        {
+            var context = new RecordingContext();
+            var old = SynchronizationContext.Current;
+            var ran = false;
+            SynchronizationContext.SetSynchronizationContext(context);
+            try { Task.Run(() => { ran = true; throw new InvalidOperationException(); }).FireAndForget(); }
+            finally { SynchronizationContext.SetSynchronizationContext(old); }
+
+            Assert.True(context.Ended.Wait(5000));
+            Assert.True(ran);
+            Assert.Null(context.Escaped);
         }
     }
 

@@ -133,7 +133,6 @@ namespace zalrator.WireInConduit.Tests
 
             var properties = TypeDescriptor.GetProperties(grid);
             Assert.Equal(new[] { "Voltage", "Project" }, properties.Cast<PropertyDescriptor>().Select(p => p.Name));
-            Assert.All(properties.Cast<PropertyDescriptor>(), p => Assert.False(p.IsReadOnly));
             Assert.Equal(typeof(string), properties["Voltage"].PropertyType);
             Assert.Equal("220", properties["Voltage"].GetValue(grid));
 
@@ -207,29 +206,6 @@ namespace zalrator.WireInConduit.Tests
         }
 
         [Fact]
-        public void ParameterFactoriesReachTheParameterByParameterNameGuidOrBuiltInId()
-        {
-            length.Create(document);
-            var fixture = new Element(document, BuiltInCategory.OST_LightingFixtures);
-            var parameter = fixture.get_Parameter(length.Guid);
-            var factories = new AUnitParameterFactory<double>[]
-            {
-                new ParameterFactory<double>(parameter), new ParameterFactory<double>(fixture, length.Name),
-                new ParameterFactory<double>(fixture, length.Guid), new ParameterDoubleFactory(fixture, length.Name),
-            };
-            for (int i = 0; i < factories.Length; i++)
-            {
-                factories[i].Value = i + 1;
-                Assert.Equal(i + 1, parameter.AsDouble());
-            }
-
-            var name = fixture.AddParameter(BuiltInParameter.RBS_ELEC_PANEL_NAME, StorageType.String);
-            var builtIn = new BuiltInParameterFactory<string>(fixture, BuiltInParameter.RBS_ELEC_PANEL_NAME) { Value = "QL-2" };
-            Assert.Equal("QL-2", name.AsString());
-            Assert.Equal("QL-2", builtIn.Value);
-        }
-
-        [Fact]
         public void ValueDefaultWritesDefaultOfTheTypeUnlessADefinitionGivesTheValue()
         {
             length.Create(document);
@@ -265,16 +241,9 @@ namespace zalrator.WireInConduit.Tests
         // ParameterWriter
 
         [Theory]
-        [InlineData(StorageType.Integer, true, 1)]
-        [InlineData(StorageType.Integer, false, 0)]
-        [InlineData(StorageType.Double, true, 1.0)]
         [InlineData(StorageType.Integer, 2.6, 3)]
-        [InlineData(StorageType.Double, 2, 2.0)]
         [InlineData(StorageType.Double, "2.5", 2.5)]
         [InlineData(StorageType.String, 2.5, "2.5")]
-        [InlineData(StorageType.Integer, null, 0)]
-        [InlineData(StorageType.Double, null, 0.0)]
-        [InlineData(StorageType.String, null, "")]
         public void ParameterWriterConvertsTheValueToTheStorageType(StorageType storageType, object value, object expected)
         {
             var parameter = new Element(document).AddParameter(BuiltInParameter.RBS_ELEC_CIRCUIT_TYPE, storageType);

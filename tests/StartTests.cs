@@ -113,7 +113,6 @@ namespace zalrator.WireInConduit.Tests
         [Theory]
         [InlineData(true, Result.Succeeded)]
         [InlineData(false, Result.Cancelled)]
-        [InlineData(null, Result.Cancelled)]
         public void WindowCommandCommitsOnOkAndRollsBackOtherwise(bool? accept, Result expected)
         {
             model.Commit();

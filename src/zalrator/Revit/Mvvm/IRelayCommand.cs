@@ -1,5 +1,5 @@
 /*
- * A command whose owner can tell bound controls to query CanExecute again.
+ * The command the windows bind their buttons to.
  */
 using System.Windows.Input;
 
@@ -7,6 +7,5 @@ namespace zalrator.Revit.Mvvm
 {
     public interface IRelayCommand : ICommand
     {
-        void NotifyCanExecuteChanged();
     }
 }

@@ -1,7 +1,6 @@
 /*
- * A command that runs a parameterless action. The optional predicate decides CanExecute (always
- * true without one). CanExecuteChanged is a plain event raised only by NotifyCanExecuteChanged,
- * so the command does not depend on WPF's CommandManager.
+ * A command that runs a parameterless action and can always run, so it does not depend on WPF's
+ * CommandManager.
  */
 using System;
 
@@ -10,20 +9,16 @@ namespace zalrator.Revit.Mvvm
     public class RelayCommand : IRelayCommand
     {
         private readonly Action execute;
-        private readonly Func<bool> canExecute;
 
-        public event EventHandler CanExecuteChanged;
+        public event EventHandler CanExecuteChanged { add { } remove { } }
 
-        public RelayCommand(Action execute, Func<bool> canExecute = null)
+        public RelayCommand(Action execute)
         {
-            this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
-            this.canExecute = canExecute;
+            this.execute = execute;
         }
 
-        public bool CanExecute(object parameter) => canExecute?.Invoke() ?? true;
+        public bool CanExecute(object parameter) => true;
 
         public void Execute(object parameter) => execute();
-
-        public void NotifyCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
     }
 }

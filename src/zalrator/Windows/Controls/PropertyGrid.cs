@@ -1,12 +1,9 @@
 /*
- * A code-only control that lists the public properties of the object in its DataContext, one row
- * each, and rebuilds whenever the DataContext changes. Properties marked [Browsable(false)] are
- * left out. Each row shows the DisplayName or Display(Name) attribute, else the property name,
- * beside a CheckBox for bool properties or a TextBox for the rest, bound two-way to the property.
- * Properties without a public setter or marked [ReadOnly(true)] get a read-only editor.
+ * A code-only control that lists the properties of the object in its DataContext, one row each,
+ * and rebuilds whenever the DataContext changes. Each row shows the property's name beside a
+ * TextBox bound two-way to the property.
  */
 using System.ComponentModel;
-using System.ComponentModel.DataAnnotations;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -31,16 +28,11 @@ namespace zalrator.Windows.Controls
             grid.RowDefinitions.Clear();
             if (source == null)
                 return;
-            // TypeDescriptor gives the public readable, non-indexed properties and applies the
-            // Browsable, DisplayName and ReadOnly attributes (IsReadOnly also covers a missing setter).
             foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(source))
             {
-                if (!property.IsBrowsable)
-                    continue;
-                var display = property.Attributes[typeof(DisplayAttribute)] as DisplayAttribute;
                 var label = new TextBlock
                 {
-                    Text = display?.GetName() ?? property.DisplayName,
+                    Text = property.DisplayName,
                     Margin = new Thickness(4, 2, 8, 2),
                     VerticalAlignment = VerticalAlignment.Center
                 };
@@ -50,20 +42,10 @@ namespace zalrator.Windows.Controls
                 {
                     Path = new PropertyPath("(0)", property),
                     Source = source,
-                    Mode = property.IsReadOnly ? BindingMode.OneWay : BindingMode.TwoWay
+                    Mode = BindingMode.TwoWay
                 };
-                FrameworkElement editor;
-                if (property.PropertyType == typeof(bool) || property.PropertyType == typeof(bool?))
-                {
-                    editor = new CheckBox { IsEnabled = !property.IsReadOnly, VerticalAlignment = VerticalAlignment.Center };
-                    editor.SetBinding(CheckBox.IsCheckedProperty, binding);
-                }
-                else
-                {
-                    editor = new TextBox { IsReadOnly = property.IsReadOnly };
-                    editor.SetBinding(TextBox.TextProperty, binding);
-                }
-                editor.Margin = new Thickness(0, 2, 4, 2);
+                var editor = new TextBox { Margin = new Thickness(0, 2, 4, 2) };
+                editor.SetBinding(TextBox.TextProperty, binding);
 
                 grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
                 int row = grid.RowDefinitions.Count - 1;
