@@ -1,12 +1,14 @@
 /*
  * Plays Revit's part for the add-in, and no more, on the stand-in: builds a small model, starts the
  * add-in as Revit does (App.OnStartup), lists the buttons it adds, and runs each button's command
- * on the model, letting Revit's idle time run what the commands raised. WPF cannot run here, so a
+ * on the model, letting Revit's idle time run what the commands raised. As Revit does, it refuses
+ * a command whose class does not carry the Transaction attribute. WPF cannot run here, so a
  * command stops where its window would open; the example says so and goes on.
  */
 using System;
 using System.IO;
 using System.Reflection;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -33,7 +35,13 @@ namespace WireInConduit.Example
             {
                 foreach (PushButton button in panel.GetItems())
                 {
-                    var command = (IExternalCommand)Activator.CreateInstance(Assembly.LoadFrom(button.AssemblyName).GetType(button.ClassName));
+                    var type = Assembly.LoadFrom(button.AssemblyName).GetType(button.ClassName);
+                    if (type.GetCustomAttribute<TransactionAttribute>() == null)
+                    {
+                        Console.WriteLine($"{button.ItemText}: refused, its class has no Transaction attribute");
+                        continue;
+                    }
+                    var command = (IExternalCommand)Activator.CreateInstance(type);
                     var message = string.Empty;
                     try
                     {

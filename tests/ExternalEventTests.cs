@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
+using App;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
@@ -114,6 +115,18 @@ namespace zalrator.WireInConduit.Tests
         }
 
         [Fact]
+        public void DiagramCreateRefusesTheSelectionOfAModelWithoutPanelsSoNothingRuns()
+        {
+            var panels = new ElementsViewModel();
+            panels.LoadPanels(new StandInModel().Document);
+            var handler = new ExternalDiagramCreate();
+
+            Assert.Throws<ArgumentNullException>(() => handler.AddElement(panels.GetSelectedElement()));
+            RaiseAndIdle(handler);
+            Assert.Empty(Diagrams());
+        }
+
+        [Fact]
         public void AFailingHandlerRollsItsWholeWorkBack()
         {
             // A panel named after the floor plan cannot give its name to a new view.
@@ -156,6 +169,24 @@ namespace zalrator.WireInConduit.Tests
             RaiseAndIdle(handler);
             Assert.False(model.Plan.GetElementOverrides(kitchen).ProjectionLineColor.IsValid);
             Assert.False(model.Plan.GetElementOverrides(kitchen).SurfaceForegroundPatternColor.IsValid);
+        }
+
+        [Fact]
+        public void ElementColorRemovesAnOverrideInTheViewItWasColouredIn()
+        {
+            uiDocument.ActiveView = model.Plan;
+            var hall = Wires[0].Id;
+            var handler = new ExternalElementColorStatic(false, true);
+            handler.Add(new[] { hall }, new Color(255, 0, 0));
+            RaiseAndIdle(handler);
+            View other = null;
+            Edit(() => other = model.Document.CreateDraftingView());
+            uiDocument.ActiveView = other;
+
+            handler.Clear();
+            RaiseAndIdle(handler);
+
+            Assert.False(model.Plan.GetElementOverrides(hall).ProjectionLineColor.IsValid);
         }
 
         [Fact]

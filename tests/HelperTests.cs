@@ -429,6 +429,10 @@ namespace zalrator.WireInConduit.Tests
             Assert.Equal(new[] { "a", "b", "bb", "cc" }, items);
             Assert.NotEmpty(actions);
             Assert.All(actions, action => Assert.Equal(NotifyCollectionChangedAction.Move, action));
+
+            var numbers = new ObservableCollection<int> { 5, 3, 9, 3, 1 };
+            numbers.SortWith((a, b) => a.CompareTo(b));
+            Assert.Equal(new[] { 1, 3, 3, 5, 9 }, numbers);
         }
 
         /// <summary>An async void method posts a fault that escapes it to its context, then reports its end.</summary>

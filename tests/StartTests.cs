@@ -6,6 +6,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
@@ -59,7 +60,10 @@ namespace zalrator.WireInConduit.Tests
             Assert.All(buttons, button =>
             {
                 Assert.Equal(addIn.Location, button.AssemblyName);
-                Assert.True(typeof(IExternalCommand).IsAssignableFrom(Assembly.LoadFrom(button.AssemblyName).GetType(button.ClassName, true)));
+                var type = Assembly.LoadFrom(button.AssemblyName).GetType(button.ClassName, true);
+                Assert.True(typeof(IExternalCommand).IsAssignableFrom(type));
+                // Revit runs a command only when its class says its transaction mode.
+                Assert.Equal(TransactionMode.Manual, type.GetCustomAttribute<TransactionAttribute>()?.Mode);
             });
             Assert.Equal(buttons.Count, buttons.Select(b => b.Name).Distinct().Count());
             Assert.Equal(buttons.Count, buttons.Select(b => b.ItemText).Distinct().Count());

@@ -35,15 +35,16 @@ namespace App
         }
 
         /// <summary>
-        /// Slot by slot, the sorted item is found and moved to its index, so the prefix already
-        /// placed stays fixed. Example: [c, a, b] sorted to [a, b, c]. Move(1, 0) gives [a, c, b],
-        /// then Move(2, 1) gives [a, b, c], and the last step moves 2 to 2.
+        /// Slot by slot, the sorted item is found from its index on and moved there, so the prefix
+        /// already placed stays fixed, also when it holds an equal item. Example: [c, a, b] sorted
+        /// to [a, b, c]. Move(1, 0) gives [a, c, b], then Move(2, 1) gives [a, b, c], and the last
+        /// step moves 2 to 2.
         /// </summary>
         private static void ApplyOrder<T>(this ObservableCollection<T> collection, List<T> sorted)
         {
             for (int index = 0; index < sorted.Count; index++)
             {
-                collection.Move(collection.IndexOf(sorted[index]), index);
+                collection.Move(collection.ToList().IndexOf(sorted[index], index), index);
             }
         }
     }

@@ -9,6 +9,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using App;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
@@ -30,6 +31,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>The circuits with their protection devices and wires, built under a progress window.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class CircuitSettingCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument)
@@ -51,6 +53,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>The circuits as cables: protection, wire and currents.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class CableSettingCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument) =>
@@ -61,6 +64,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>The circuits' panels, loads, wire types and wire sizes.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class DataWireSelectCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument) =>
@@ -71,6 +75,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>The wire types; OK writes the edited rows back through ExternalWireType.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class WireConfigurationCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument) => Show(new WireTypeViewModel(uiDocument.Document));
@@ -85,6 +90,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>Colours the chosen wire in the active view while the window stays open beside Revit.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class WireComboBoxColorCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument) => Show(uiDocument.Document);
@@ -100,6 +106,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>Makes the diagram views of all panels or of the chosen one, through ExternalDiagramCreate.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class SelectPanelCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument) => Show(uiDocument.Document);
@@ -114,6 +121,7 @@ namespace zalrator.WireInConduit.Revit.Commands
     }
 
     /// <summary>The document's global parameters, edited as text.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class GlobalConfigurationCommand : WindowCommand
     {
         protected override bool? Run(UIDocument uiDocument) =>
@@ -123,12 +131,19 @@ namespace zalrator.WireInConduit.Revit.Commands
         private static bool? Show(object globalParameters) => new GlobalConfigurationView(globalParameters, "Global parameters").ShowDialog();
     }
 
-    /// <summary>The wire route colour tools.</summary>
+    /// <summary>Colours every circuit's wires in the active view while the window stays open beside Revit.</summary>
+    [Transaction(TransactionMode.Manual)]
     public class WireRouteColorCommand : WindowCommand
     {
-        protected override bool? Run(UIDocument uiDocument) => Show();
+        protected override bool? Run(UIDocument uiDocument) => Show(uiDocument.Document);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool? Show() => new WireRouteColorView().ShowDialog();
+        private static bool? Show(Document document)
+        {
+            var view = new WireRouteColorView();
+            view.WireViewModel.LoadWires(document);
+            view.Show();
+            return true;
+        }
     }
 }

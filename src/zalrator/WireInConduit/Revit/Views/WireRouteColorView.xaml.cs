@@ -1,9 +1,14 @@
 /*
  * Sets up a colour window for wire routes. The constructor loads the XAML, sizes the window, gives
  * four buttons images taken from embedded resources, attaches the shared close handling and sets
- * the window icon.
+ * the window icon. Paint colours every circuit's wires (WireViewModel) in the active view, each in
+ * its own colour, Select also selects them, Reset and closing the window remove the colours, and
+ * Sync applies the window's colours again to the view that is active now.
  */
+using System;
 using zalrator.Revit.UI;
+using zalrator.WireInConduit.Models;
+using zalrator.WireInConduit.Revit.Core.ExternalEvents;
 using zalrator.WireInConduit.Revit.Views.Extensions;
 using System.Windows;
 using System.Windows.Controls;
@@ -16,6 +21,10 @@ namespace zalrator.WireInConduit.Revit.Views
     /// </summary>
     public partial class WireRouteColorView : Window
     {
+        public WireViewModel WireViewModel { get; } = new WireViewModel();
+
+        private readonly ExternalElementColorStatic externalColor = new ExternalElementColorStatic(false, true);
+
         public WireRouteColorView()
         {
             InitializeComponent();
@@ -40,6 +49,28 @@ namespace zalrator.WireInConduit.Revit.Views
             ThirdIconButton.Content = new Image() { Source = ResetImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
             FourthIconButton.Content = new Image() { Source = SyncImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
         }
+
+        private void PaintWires(bool select)
+        {
+            ExternalElementColorStatic.SelectElements = select;
+            externalColor.Clear();
+            foreach (var wire in WireViewModel.Wires)
+                externalColor.Add(wire.ElementIds, wire.GetColor());
+            externalColor.Raise();
+        }
+
+        private void SelectButton(object sender, RoutedEventArgs e) => PaintWires(true);
+
+        private void PaintButton(object sender, RoutedEventArgs e) => PaintWires(false);
+
+        /// <summary>Also the window's Closing handler.</summary>
+        private void ResetButton(object sender, EventArgs e)
+        {
+            externalColor.Clear();
+            externalColor.Raise();
+        }
+
+        private void SyncButton(object sender, RoutedEventArgs e) => externalColor.Raise();
 
         private void InitializeWindow()
         {

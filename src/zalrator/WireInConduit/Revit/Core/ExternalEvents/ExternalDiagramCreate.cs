@@ -1,8 +1,10 @@
 /*
  * Makes the diagram view of each panel given: finds or creates the drafting view named after the
- * panel, clears its old annotations, and activates the last one. The panels are used once: the
- * next Raise needs them added again.
+ * panel, clears its old annotations, and activates the last one. A missing panel (null) is
+ * refused before anything is queued. The panels are used once: the next Raise needs them added
+ * again.
  */
+using System;
 using System.Collections.Generic;
 using App;
 using Autodesk.Revit.DB;
@@ -15,7 +17,7 @@ namespace zalrator.WireInConduit.Revit.Core.ExternalEvents
         private readonly List<Element> panels = new List<Element>();
         private View diagram;
 
-        public void AddElement(Element panel) => panels.Add(panel);
+        public void AddElement(Element panel) => panels.Add(panel ?? throw new ArgumentNullException(nameof(panel)));
 
         public void AddElements(IEnumerable<Element> elements) => panels.AddRange(elements);
 

@@ -1,8 +1,8 @@
 /*
  * Colours elements in the active view: the elements added since the last Clear get their colour
  * as an override of their projection lines (lines) and surface pattern (surface), and the ones
- * coloured before that are no longer in the set lose their override. With SelectElements on,
- * the coloured elements are also selected.
+ * coloured before that are no longer in the set lose their override in each view they were
+ * coloured in. With SelectElements on, the coloured elements are also selected.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +16,7 @@ namespace zalrator.WireInConduit.Revit.Core.ExternalEvents
         private readonly bool surface;
         private readonly bool lines;
         private readonly Dictionary<ElementId, Color> colors = new Dictionary<ElementId, Color>();
-        private readonly HashSet<ElementId> colored = new HashSet<ElementId>();
+        private readonly HashSet<(View View, ElementId ElementId)> colored = new HashSet<(View, ElementId)>();
 
         public ExternalElementColorStatic(bool surface, bool lines)
         {
@@ -36,19 +36,19 @@ namespace zalrator.WireInConduit.Revit.Core.ExternalEvents
 
         protected override void Execute(UIDocument uiDocument, Document document)
         {
-            var view = document.ActiveView;
-            foreach (var elementId in colored.Where(id => !colors.ContainsKey(id)).ToList())
+            foreach (var old in colored.Where(c => !colors.ContainsKey(c.ElementId)).ToList())
             {
-                view.SetElementOverrides(elementId, new OverrideGraphicSettings());
-                colored.Remove(elementId);
+                old.View.SetElementOverrides(old.ElementId, new OverrideGraphicSettings());
+                colored.Remove(old);
             }
+            var view = document.ActiveView;
             foreach (var color in colors)
             {
                 var settings = new OverrideGraphicSettings();
                 if (lines) settings.SetProjectionLineColor(color.Value);
                 if (surface) settings.SetSurfaceForegroundPatternColor(color.Value);
                 view.SetElementOverrides(color.Key, settings);
-                colored.Add(color.Key);
+                colored.Add((view, color.Key));
             }
             if (SelectElements)
                 uiDocument.Selection.SetElementIds(colors.Keys.ToList());

@@ -12,6 +12,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        [Browsable(false)]
         public Document Document { get; private set; }
 
         protected void SetDocument(Document document)
