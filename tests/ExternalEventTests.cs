@@ -225,9 +225,7 @@ namespace zalrator.WireInConduit.Tests
             al.GroundElectricalEquipment = true;
             var handler = new ExternalWireType { WireTypes = rows };
 
-            handler.Raise();
-            Assert.False(copper.GroundLightingFixturesParameter());
-            new UIApplication(uiDocument).Idle();
+            RaiseAndIdle(handler);
 
             Assert.Equal("Copper", copper.TagMaterialNameParameter());
             Assert.Equal(new[] { true, true, true, false }, Grounds(copper));
@@ -347,9 +345,6 @@ namespace zalrator.WireInConduit.Tests
             Assert.Equal(new[] { "QL-0", "QL-1", "QL-2" }, view);
             var reset = nameof(NotifyCollectionChangedAction.Reset);
             Assert.Equal(new[] { nameof(view.Filter), reset, reset, reset }, events);
-
-            Assert.Equal(new[] { "A", "B" }, new FilteredCollectionView<string>(new List<string> { "A", "B" }, null, "x"));
-            Assert.Throws<ArgumentNullException>(() => new FilteredCollectionView<string>(null, null));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace zalrator.Revit.Mvvm.Utils
 
         public FilteredCollectionView(IEnumerable<T> source, Func<T, string, bool> comparer, string filter = null)
         {
-            this.source = source ?? throw new ArgumentNullException(nameof(source));
+            this.source = source;
             this.comparer = comparer;
             this.filter = filter;
             if (source is INotifyCollectionChanged notify)
@@ -48,7 +48,7 @@ namespace zalrator.Revit.Mvvm.Utils
         {
             foreach (var item in source)
             {
-                if (comparer == null || comparer(item, filter))
+                if (comparer(item, filter))
                     yield return item;
             }
         }
