@@ -21,13 +21,11 @@ namespace Autodesk.Revit.DB
 
         public Document(string title = "Project", bool isFamilyDocument = false)
         {
-            Title = title;
             IsFamilyDocument = isFamilyDocument;
             Settings = new Settings(this);
             ParameterBindings = new BindingMap(this);
         }
 
-        public string Title { get; }
         public bool IsFamilyDocument { get; }
         public bool IsModifiable => undo != null;
         public Settings Settings { get; }
@@ -113,10 +111,7 @@ namespace Autodesk.Revit.DB
         public Transaction(Document document, string name = "")
         {
             this.document = document;
-            Name = name;
         }
-
-        public string Name { get; }
 
         public TransactionStatus Start()
         {
@@ -127,12 +122,6 @@ namespace Autodesk.Revit.DB
         public TransactionStatus Commit() => Finish(true);
 
         public TransactionStatus RollBack() => Finish(false);
-
-        public TransactionStatus GetStatus() => status;
-
-        public bool HasStarted() => status != TransactionStatus.Uninitialized;
-
-        public bool HasEnded() => status == TransactionStatus.Committed || status == TransactionStatus.RolledBack;
 
         private TransactionStatus Finish(bool commit)
         {

@@ -234,9 +234,7 @@ namespace Autodesk.Revit.DB
         protected ApiObjectSet(IEnumerable<T> items = null) { Items = items?.ToList() ?? new List<T>(); }
 
         public int Size => Items.Count;
-        public bool IsEmpty => Items.Count == 0;
         public bool Contains(T item) => Items.Contains(item);
-        public T get_Item(int index) => Items[index];
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
 
         /// <summary>Adds an item not yet in the set.</summary>

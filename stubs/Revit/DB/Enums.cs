@@ -15,12 +15,10 @@ namespace Autodesk.Revit.DB
         OST_Wire = -2005,
         OST_GenericAnnotation = -2006,
         OST_Views = -2007,
-        OST_Schedules = -2008,
     }
 
     public enum BuiltInParameter
     {
-        INVALID = -1,
         RBS_ELEC_CIRCUIT_TYPE = -1000,
         RBS_ELEC_CKT_INSTANCE_NAME = -1001,
         RBS_ELEC_PANEL_NAME = -1002,
@@ -32,19 +30,19 @@ namespace Autodesk.Revit.DB
 
     public enum StorageType { None, Integer, Double, String, ElementId }
 
-    public enum ParameterType { Invalid, Text, Integer, Number, Length, YesNo, ElectricalCurrent, ElectricalPotential, ElectricalTemperature, Material }
+    public enum ParameterType { Text, Integer, Number, Length, YesNo, ElectricalCurrent, ElectricalPotential, Material }
 
-    public enum BuiltInParameterGroup { INVALID = -1, PG_ELECTRICAL, PG_ELECTRICAL_ENGINEERING, PG_DATA, PG_TEXT }
+    public enum BuiltInParameterGroup { INVALID = -1, PG_ELECTRICAL, PG_DATA }
 
     public enum PartType { Undefined, PanelBoard, Transformer, SwitchBoard, EquipmentSwitch, OtherPanel }
 
-    public enum ViewFamily { Invalid, Drafting, FloorPlan, Schedule }
+    public enum ViewFamily { Drafting, FloorPlan }
 
-    public enum ViewDiscipline { Architectural = 1, Structural = 2, Mechanical = 4, Electrical = 8, Plumbing = 16, Coordination = 4095 }
+    public enum ViewDiscipline { Mechanical = 4, Electrical = 8, Coordination = 4095 }
 
-    public enum ViewDetailLevel { Undefined, Coarse, Medium, Fine }
+    public enum ViewDetailLevel { Coarse, Medium, Fine }
 
-    public enum ViewDuplicateOption { Duplicate, AsDependent }
+    public enum ViewDuplicateOption { AsDependent }
 
     public enum TransactionStatus { Uninitialized, Started, Committed, RolledBack }
 }

@@ -1,7 +1,8 @@
 /*
- * Stand-in for Revit's geometry types: only the members this add-in calls, doing real vector and
- * matrix arithmetic. Geometry is whatever the caller gives an element (solids, faces and edges
- * are built from supplied data, not computed from shapes).
+ * Stand-in for Revit's geometry types: only the members this add-in calls, directly or through the
+ * stand-in's own code, doing real vector and matrix arithmetic. Geometry is whatever the caller
+ * gives an element (solids, faces and edges are built from supplied data, not computed from
+ * shapes).
  */
 using System;
 using System.Collections;
@@ -37,7 +38,6 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator -(XYZ a) => new XYZ(-a.X, -a.Y, -a.Z);
         public static XYZ operator *(XYZ a, double s) => new XYZ(a.X * s, a.Y * s, a.Z * s);
-        public static XYZ operator *(double s, XYZ a) => a * s;
         public static XYZ operator /(XYZ a, double s) => new XYZ(a.X / s, a.Y / s, a.Z / s);
 
         public XYZ CrossProduct(XYZ o) =>
@@ -120,10 +120,6 @@ namespace Autodesk.Revit.DB
 
         public double Determinant => BasisX.DotProduct(BasisY.CrossProduct(BasisZ));
 
-        public bool IsIdentity =>
-            Origin.IsAlmostEqualTo(XYZ.Zero) && BasisX.IsAlmostEqualTo(XYZ.BasisX)
-            && BasisY.IsAlmostEqualTo(XYZ.BasisY) && BasisZ.IsAlmostEqualTo(XYZ.BasisZ);
-
         public Transform Inverse
         {
             get
@@ -179,8 +175,6 @@ namespace Autodesk.Revit.DB
 
         public Transform Transform { get; }
         public GeometryElement SymbolGeometry { get; }
-
-        public GeometryElement GetSymbolGeometry() => SymbolGeometry;
 
         public GeometryElement GetInstanceGeometry() => (GeometryElement)SymbolGeometry.Transformed(Transform);
 
@@ -319,8 +313,6 @@ namespace Autodesk.Revit.DB
     {
         public XYZ Min { get; set; } = XYZ.Zero;
         public XYZ Max { get; set; } = XYZ.Zero;
-        public Transform Transform { get; set; } = Transform.Identity;
-        public bool Enabled { get; set; } = true;
     }
 
     public class Outline
@@ -338,11 +330,6 @@ namespace Autodesk.Revit.DB
             MinimumPoint.X <= other.MaximumPoint.X + tolerance && other.MinimumPoint.X <= MaximumPoint.X + tolerance
             && MinimumPoint.Y <= other.MaximumPoint.Y + tolerance && other.MinimumPoint.Y <= MaximumPoint.Y + tolerance
             && MinimumPoint.Z <= other.MaximumPoint.Z + tolerance && other.MinimumPoint.Z <= MaximumPoint.Z + tolerance;
-
-        public bool Contains(XYZ p, double tolerance) =>
-            p.X >= MinimumPoint.X - tolerance && p.X <= MaximumPoint.X + tolerance
-            && p.Y >= MinimumPoint.Y - tolerance && p.Y <= MaximumPoint.Y + tolerance
-            && p.Z >= MinimumPoint.Z - tolerance && p.Z <= MaximumPoint.Z + tolerance;
     }
 
     public abstract class Location
@@ -363,8 +350,6 @@ namespace Autodesk.Revit.DB
 
     public class LocationCurve : Location
     {
-        public LocationCurve(Curve curve) { Curve = curve ?? throw new ArgumentNullException(nameof(curve)); }
-
         public Curve Curve { get; }
     }
 }

@@ -110,7 +110,6 @@ namespace Autodesk.Revit.DB
                     case ParameterType.Integer:
                     case ParameterType.YesNo: return StorageType.Integer;
                     case ParameterType.Material: return StorageType.ElementId;
-                    case ParameterType.Invalid: return StorageType.None;
                     default: return StorageType.Double;
                 }
             }
@@ -125,7 +124,6 @@ namespace Autodesk.Revit.DB
                     case ParameterType.Length: return UnitType.UT_Length;
                     case ParameterType.ElectricalCurrent: return UnitType.UT_Electrical_Current;
                     case ParameterType.ElectricalPotential: return UnitType.UT_Electrical_Potential;
-                    case ParameterType.ElectricalTemperature: return UnitType.UT_Electrical_Temperature;
                     default: return UnitType.UT_Undefined;
                 }
             }
@@ -139,11 +137,9 @@ namespace Autodesk.Revit.DB
         internal InternalDefinition(BuiltInParameter parameter, StorageType storageType)
             : base(LabelUtils.GetLabelFor(parameter), storageType == StorageType.Integer ? ParameterType.Integer : storageType == StorageType.String ? ParameterType.Text : ParameterType.Number)
         {
-            BuiltInParameter = parameter;
             this.storageType = storageType;
         }
 
-        public BuiltInParameter BuiltInParameter { get; }
         public override StorageType StorageType => storageType;
     }
 
@@ -194,10 +190,6 @@ namespace Autodesk.Revit.DB
 
         public int Size => definitions.Count;
 
-        public bool Contains(Definition definition) => definitions.Contains(definition);
-
-        public ElementBinding get_Item(Definition definition) => bindings.TryGetValue(definition, out var binding) ? binding : null;
-
         /// <summary>Binds the definition; a definition already bound, or a GUID already in use, is refused with false.</summary>
         public bool Insert(Definition definition, ElementBinding binding, BuiltInParameterGroup group)
         {
@@ -213,7 +205,7 @@ namespace Autodesk.Revit.DB
             return true;
         }
 
-        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(definitions.Select(d => Tuple.Create(d, bindings[d])).ToList());
+        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(definitions.ToList());
 
         internal IEnumerable<KeyValuePair<Definition, ElementId>> BoundTo(Category category, bool elementType) =>
             definitions.Where(d => bindings[d].Categories.Contains(category) && (bindings[d] is TypeBinding) == elementType)
@@ -223,14 +215,12 @@ namespace Autodesk.Revit.DB
 
     public class DefinitionBindingMapIterator
     {
-        private readonly List<Tuple<Definition, ElementBinding>> entries;
+        private readonly List<Definition> entries;
         private int index = -1;
 
-        internal DefinitionBindingMapIterator(List<Tuple<Definition, ElementBinding>> entries) { this.entries = entries; }
+        internal DefinitionBindingMapIterator(List<Definition> entries) { this.entries = entries; }
 
-        public Definition Key => entries[index].Item1;
-        public object Current => entries[index].Item2;
+        public Definition Key => entries[index];
         public bool MoveNext() => ++index < entries.Count;
-        public void Reset() => index = -1;
     }
 }

@@ -9,13 +9,13 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public enum ScheduleFieldType { Instance, ElementType, Count, Formula }
+    public enum ScheduleFieldType { Instance, ElementType, Count }
 
     public enum ScheduleHorizontalAlignment { Left, Center, Right }
 
-    public enum ScheduleFieldDisplayType { Standard, Totals, MinMax }
+    public enum ScheduleFieldDisplayType { Standard, Totals }
 
-    public enum SectionType { Header, Body, Summary }
+    public enum SectionType { Header, Summary }
 
     public class ViewSchedule : View
     {
@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
 
         private ViewSchedule(Document document, ElementId categoryId) : base(document, "Schedule " + categoryId)
         {
-            Definition = new ScheduleDefinition(this, categoryId);
+            Definition = new ScheduleDefinition(this);
             tableData = new TableData(this);
         }
 
@@ -49,15 +49,12 @@ namespace Autodesk.Revit.DB
         private readonly List<ScheduleField> fields = new List<ScheduleField>();
         private List<ScheduleFieldId> order = new List<ScheduleFieldId>();
 
-        internal ScheduleDefinition(ViewSchedule schedule, ElementId categoryId)
+        internal ScheduleDefinition(ViewSchedule schedule)
         {
             this.schedule = schedule;
-            CategoryId = categoryId;
         }
 
-        public ElementId CategoryId { get; }
-
-        /// <summary>Only a field that needs no parameter (Count, Formula) can be added this way.</summary>
+        /// <summary>Only a field that needs no parameter (Count) can be added this way.</summary>
         public ScheduleField AddField(ScheduleFieldType fieldType)
         {
             if (fieldType == ScheduleFieldType.Instance || fieldType == ScheduleFieldType.ElementType)

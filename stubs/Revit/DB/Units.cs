@@ -13,13 +13,13 @@ namespace Autodesk.Revit.DB
 
     public enum DisplayUnitType
     {
-        DUT_UNDEFINED, DUT_GENERAL, DUT_DECIMAL_FEET, DUT_METERS, DUT_CENTIMETERS, DUT_MILLIMETERS, DUT_DECIMETERS, DUT_METERS_CENTIMETERS,
-        DUT_AMPERES, DUT_MILLIAMPERES, DUT_KILOAMPERES, DUT_VOLTS, DUT_KILOVOLTS, DUT_KELVIN, DUT_CELSIUS,
+        DUT_GENERAL, DUT_DECIMAL_FEET, DUT_METERS, DUT_CENTIMETERS, DUT_MILLIMETERS, DUT_DECIMETERS, DUT_METERS_CENTIMETERS,
+        DUT_AMPERES, DUT_MILLIAMPERES, DUT_KILOAMPERES, DUT_VOLTS, DUT_KILOVOLTS, DUT_CELSIUS,
     }
 
     public enum UnitSymbolType
     {
-        UST_NONE, UST_M, UST_CM, UST_MM, UST_A, UST_AMPERE, UST_MA, UST_MILLIAMPERE, UST_KA, UST_KILOAMPERE,
+        UST_NONE, UST_M, UST_MM, UST_A, UST_AMPERE, UST_MA, UST_MILLIAMPERE, UST_KA, UST_KILOAMPERE,
         UST_V, UST_VOLT, UST_KV, UST_KILOVOLT, UST_DEGREE_C,
     }
 
@@ -58,8 +58,6 @@ namespace Autodesk.Revit.DB
         private DisplayUnitType displayUnits;
         private UnitSymbolType unitSymbol;
         private double accuracy = 1;
-
-        public FormatOptions() { UseDefault = true; }
 
         public FormatOptions(DisplayUnitType displayUnits) { this.displayUnits = displayUnits; }
 
@@ -100,7 +98,6 @@ namespace Autodesk.Revit.DB
             [DisplayUnitType.DUT_KILOAMPERES] = Tuple.Create(UnitType.UT_Electrical_Current, 0.001, 0d),
             [DisplayUnitType.DUT_VOLTS] = Tuple.Create(UnitType.UT_Electrical_Potential, 1d, 0d),
             [DisplayUnitType.DUT_KILOVOLTS] = Tuple.Create(UnitType.UT_Electrical_Potential, 0.001, 0d),
-            [DisplayUnitType.DUT_KELVIN] = Tuple.Create(UnitType.UT_Electrical_Temperature, 1d, 0d),
             [DisplayUnitType.DUT_CELSIUS] = Tuple.Create(UnitType.UT_Electrical_Temperature, 1d, -273.15),
         };
 
@@ -118,7 +115,7 @@ namespace Autodesk.Revit.DB
     {
         private static readonly Dictionary<UnitSymbolType, string> symbols = new Dictionary<UnitSymbolType, string>
         {
-            [UnitSymbolType.UST_NONE] = "", [UnitSymbolType.UST_M] = "m", [UnitSymbolType.UST_CM] = "cm", [UnitSymbolType.UST_MM] = "mm",
+            [UnitSymbolType.UST_NONE] = "", [UnitSymbolType.UST_M] = "m", [UnitSymbolType.UST_MM] = "mm",
             [UnitSymbolType.UST_A] = "A", [UnitSymbolType.UST_AMPERE] = "A", [UnitSymbolType.UST_MA] = "mA", [UnitSymbolType.UST_MILLIAMPERE] = "mA",
             [UnitSymbolType.UST_KA] = "kA", [UnitSymbolType.UST_KILOAMPERE] = "kA", [UnitSymbolType.UST_V] = "V", [UnitSymbolType.UST_VOLT] = "V",
             [UnitSymbolType.UST_KV] = "kV", [UnitSymbolType.UST_KILOVOLT] = "kV", [UnitSymbolType.UST_DEGREE_C] = "°C",

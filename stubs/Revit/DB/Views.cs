@@ -75,12 +75,7 @@ namespace Autodesk.Revit.DB
 
     public class ViewPlan : View
     {
-        private ViewPlan(Document document, string name, ElementId levelId) : base(document, name)
-        {
-            GenLevel = (Level)document.GetElement(levelId);
-        }
-
-        public Level GenLevel { get; }
+        private ViewPlan(Document document, string name) : base(document, name) { }
 
         /// <summary>Needs the id of a floor plan view family type; the plan is named after its level.</summary>
         public static ViewPlan Create(Document document, ElementId viewFamilyTypeId, ElementId levelId)
@@ -89,20 +84,15 @@ namespace Autodesk.Revit.DB
                 throw new ArgumentException("The type is not a floor plan view family type.");
             if (!(document.GetElement(levelId) is Level level))
                 throw new ArgumentException("The element is not a level.");
-            return new ViewPlan(document, level.Name, levelId);
+            return new ViewPlan(document, level.Name);
         }
     }
 
     public class Level : Element
     {
-        private Level(Document document, double elevation) : base(document)
-        {
-            Elevation = elevation;
-        }
+        private Level(Document document) : base(document) { }
 
-        public double Elevation { get; }
-
-        public static Level Create(Document document, double elevation) => new Level(document, elevation) { Name = "Level " + elevation };
+        public static Level Create(Document document, double elevation) => new Level(document) { Name = "Level " + elevation };
     }
 
     public class ViewFamilyType : ElementType

@@ -12,9 +12,9 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.UI
 {
-    public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
+    public enum Result { Succeeded = 0, Cancelled = 1 }
 
-    public enum ExternalEventRequest { Accepted, Pending, Denied, TimedOut }
+    public enum ExternalEventRequest { Accepted, Pending }
 
     public interface IExternalApplication
     {
@@ -33,7 +33,7 @@ namespace Autodesk.Revit.UI
         string GetName();
     }
 
-    public class ExternalEvent : IDisposable
+    public class ExternalEvent
     {
         private static readonly List<ExternalEvent> pending = new List<ExternalEvent>();
         private readonly IExternalEventHandler handler;
@@ -57,8 +57,6 @@ namespace Autodesk.Revit.UI
             pending.Clear();
             foreach (var externalEvent in queued) externalEvent.handler.Execute(app);
         }
-
-        public void Dispose() => pending.Remove(this);
     }
 
     public class ExternalCommandData
@@ -178,7 +176,6 @@ namespace Autodesk.Revit.UI
     {
         protected RibbonItemData(string name) { Name = name; }
         public string Name { get; }
-        public string ToolTip { get; set; }
     }
 
     public class PushButtonData : RibbonItemData
@@ -200,12 +197,10 @@ namespace Autodesk.Revit.UI
         protected RibbonItem(RibbonItemData data)
         {
             Name = data.Name;
-            ToolTip = data.ToolTip;
         }
 
         public string Name { get; }
         public string ItemText { get; set; }
-        public string ToolTip { get; set; }
     }
 
     public class PushButton : RibbonItem

@@ -1,9 +1,10 @@
 /*
  * Stand-in for Revit's electrical API: circuits (ElectricalSystem) that take slots on the panel
- * they are connected to, wire types built from a material, a temperature rating with its wire
- * sizes and an insulation, and the document's ElectricalSetting that holds them. As in Revit, a
- * circuit's hot wire is the smallest in-use size of its wire type whose ampacity is at least the
- * circuit's rating, and WireSizeString reports it with the conductor counts.
+ * they are connected to, wire types added with a material, a temperature rating and an insulation
+ * (only the temperature rating, which holds the wire sizes, is kept), and the document's
+ * ElectricalSetting that holds them. As in Revit, a circuit's hot wire is the smallest in-use size
+ * of its wire type whose ampacity is at least the circuit's rating, and WireSizeString reports it
+ * with the conductor counts.
  */
 using System;
 using System.Collections;
@@ -24,8 +25,8 @@ namespace Autodesk.Revit.DB.Electrical
 {
     public enum ElectricalSystemType
     {
-        UndefinedSystemType, PowerBalanced, PowerUnBalanced, ControlCircuit, Telephone, CommunicationCircuit,
-        LightningProtection, Security, FireAlarm, DataCircuit,
+        PowerBalanced, PowerUnBalanced, ControlCircuit, Telephone, CommunicationCircuit,
+        LightningProtection, Security, FireAlarm,
     }
 
     public class ElectricalSystem : MEPSystem
@@ -108,9 +109,7 @@ namespace Autodesk.Revit.DB.Electrical
     {
         internal WireType(Document document, string name) : base(document, name, BuiltInCategory.OST_Wire) { }
 
-        public WireMaterialType WireMaterial { get => Get<WireMaterialType>(); set => Set(value); }
         public TemperatureRatingType TemperatureRating { get => Get<TemperatureRatingType>(); set => Set(value); }
-        public InsulationType Insulation { get => Get<InsulationType>(); set => Set(value); }
     }
 
     public class WireMaterialType : ElementType
@@ -120,12 +119,8 @@ namespace Autodesk.Revit.DB.Electrical
 
     public class TemperatureRatingType : ElementType
     {
-        internal TemperatureRatingType(Document document, WireMaterialType material, string name) : base(document, name)
-        {
-            WireMaterial = material;
-        }
+        internal TemperatureRatingType(Document document, string name) : base(document, name) { }
 
-        public WireMaterialType WireMaterial { get; }
         public WireSizeSet WireSizes { get; } = new WireSizeSet();
 
         public WireSize AddWireSize(string size, double ampacity, bool inUse = true)
@@ -139,12 +134,7 @@ namespace Autodesk.Revit.DB.Electrical
 
     public class InsulationType : ElementType
     {
-        internal InsulationType(Document document, TemperatureRatingType temperatureRating, string name) : base(document, name)
-        {
-            TemperatureRating = temperatureRating;
-        }
-
-        public TemperatureRatingType TemperatureRating { get; }
+        internal InsulationType(Document document, string name) : base(document, name) { }
     }
 
     public class WireSize
@@ -177,13 +167,13 @@ namespace Autodesk.Revit.DB.Electrical
 
         public WireMaterialType AddWireMaterialType(string name) => new WireMaterialType(document, name);
 
-        public TemperatureRatingType AddTemperatureRatingType(WireMaterialType material, string name) => new TemperatureRatingType(document, material, name);
+        public TemperatureRatingType AddTemperatureRatingType(WireMaterialType material, string name) => new TemperatureRatingType(document, name);
 
-        public InsulationType AddInsulationType(TemperatureRatingType temperatureRating, string name) => new InsulationType(document, temperatureRating, name);
+        public InsulationType AddInsulationType(TemperatureRatingType temperatureRating, string name) => new InsulationType(document, name);
 
         public WireType AddWireType(string name, WireMaterialType material, TemperatureRatingType temperatureRating, InsulationType insulation)
         {
-            var type = new WireType(document, name) { WireMaterial = material, TemperatureRating = temperatureRating, Insulation = insulation };
+            var type = new WireType(document, name) { TemperatureRating = temperatureRating };
             document.Write(() => WireTypes.Items.Remove(type));
             WireTypes.Insert(type);
             return type;
@@ -195,11 +185,9 @@ namespace Autodesk.Revit.DB.Electrical
     {
         public Wire(Document document, WireType wireType, ElectricalSystem circuit, View view) : base(document, BuiltInCategory.OST_Wire, view)
         {
-            WireType = wireType;
             MEPSystem = circuit;
         }
 
-        public WireType WireType { get; }
         public ElectricalSystem MEPSystem { get; }
     }
 }
