@@ -59,10 +59,13 @@ namespace zalrator.WireInConduit.Tests
             Assert.Equal("(10.000000000, 0.000000000, 0.000000000)", Start(element.GetInstanceLines().Single()));
             Assert.Single(element.GetPoints());
             Assert.Equal("(11.000000000, 2.000000000, 3.000000000)", element.GetPointCoordinates().Single().ToString());
-            Assert.Null(bare.GetInstanceSolids());
-            Assert.Null(bare.GetInstanceLines());
-            Assert.Null(bare.GetPoints());
-            Assert.Null(bare.GetPointCoordinates());
+            foreach (var none in new[] { bare, new Element(model.Document, BuiltInCategory.OST_LightingFixtures) })
+            {
+                Assert.Null(none.GetInstanceSolids());
+                Assert.Null(none.GetInstanceLines());
+                Assert.Null(none.GetPoints());
+                Assert.Null(none.GetPointCoordinates());
+            }
         }
 
         private string[] Report(Transform placement)

@@ -182,12 +182,12 @@ namespace App
 
         /// <summary>
         /// Uses default Options with no view, unlike GetGeometry, and lazily yields only top-level
-        /// GeometryInstance objects.
+        /// GeometryInstance objects; an element without geometry yields none.
         /// </summary>
         private static IEnumerable<GeometryInstance> GetInstances(this Element element)
         {
             Options options = new Options();
-            return element.get_Geometry(options).OfType<GeometryInstance>();
+            return element.get_Geometry(options)?.OfType<GeometryInstance>() ?? Enumerable.Empty<GeometryInstance>();
         }
 
         #endregion Instance

@@ -209,9 +209,9 @@ namespace App
                         case DisplayUnitType.DUT_METERS_CENTIMETERS:
                         case DisplayUnitType.DUT_DECIMETERS:
                             format.UseDefault = false;
+                            format.DisplayUnits = DisplayUnitType.DUT_METERS;
                             format.Accuracy = 0.01;
                             format.UnitSymbol = UnitSymbolType.UST_M;
-                            format.DisplayUnits = DisplayUnitType.DUT_METERS;
                             field.SetFormatOptions(format);
                             break;
                     }

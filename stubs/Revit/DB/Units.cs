@@ -19,8 +19,7 @@ namespace Autodesk.Revit.DB
 
     public enum UnitSymbolType
     {
-        UST_NONE, UST_M, UST_MM, UST_A, UST_AMPERE, UST_MA, UST_MILLIAMPERE, UST_KA, UST_KILOAMPERE,
-        UST_V, UST_VOLT, UST_KV, UST_KILOVOLT, UST_DEGREE_C,
+        UST_NONE, UST_M, UST_MM, UST_A, UST_MA, UST_KA, UST_V, UST_KV, UST_DEGREE_C,
     }
 
     public class Units
@@ -116,9 +115,8 @@ namespace Autodesk.Revit.DB
         private static readonly Dictionary<UnitSymbolType, string> symbols = new Dictionary<UnitSymbolType, string>
         {
             [UnitSymbolType.UST_NONE] = "", [UnitSymbolType.UST_M] = "m", [UnitSymbolType.UST_MM] = "mm",
-            [UnitSymbolType.UST_A] = "A", [UnitSymbolType.UST_AMPERE] = "A", [UnitSymbolType.UST_MA] = "mA", [UnitSymbolType.UST_MILLIAMPERE] = "mA",
-            [UnitSymbolType.UST_KA] = "kA", [UnitSymbolType.UST_KILOAMPERE] = "kA", [UnitSymbolType.UST_V] = "V", [UnitSymbolType.UST_VOLT] = "V",
-            [UnitSymbolType.UST_KV] = "kV", [UnitSymbolType.UST_KILOVOLT] = "kV", [UnitSymbolType.UST_DEGREE_C] = "°C",
+            [UnitSymbolType.UST_A] = "A", [UnitSymbolType.UST_MA] = "mA", [UnitSymbolType.UST_KA] = "kA",
+            [UnitSymbolType.UST_V] = "V", [UnitSymbolType.UST_KV] = "kV", [UnitSymbolType.UST_DEGREE_C] = "°C",
         };
 
         public static string GetLabelFor(UnitSymbolType symbol) => symbols[symbol];

@@ -19,16 +19,16 @@ namespace zalrator.WireInConduit.Extensions.Parameters
         /// </summary>
         public static UnitSymbol Meter_M02 = new UnitSymbol { Spec = UnitType.UT_Length, Unit = DisplayUnitType.DUT_METERS, Symbol = UnitSymbolType.UST_M, Accuracy = 0.01 };
         public static UnitSymbol Meter_M = new UnitSymbol { Spec = UnitType.UT_Length, Unit = DisplayUnitType.DUT_METERS, Symbol = UnitSymbolType.UST_M, Accuracy = 1 };
-        public static UnitSymbol Current_mA = new UnitSymbol { Spec = UnitType.UT_Electrical_Current, Unit = DisplayUnitType.DUT_MILLIAMPERES, Symbol = UnitSymbolType.UST_MILLIAMPERE, Accuracy = 1 };
-        public static UnitSymbol Current_A = new UnitSymbol { Spec = UnitType.UT_Electrical_Current, Unit = DisplayUnitType.DUT_AMPERES, Symbol = UnitSymbolType.UST_AMPERE, Accuracy = 1 };
-        public static UnitSymbol Current_kA = new UnitSymbol { Spec = UnitType.UT_Electrical_Current, Unit = DisplayUnitType.DUT_KILOAMPERES, Symbol = UnitSymbolType.UST_KILOAMPERE, Accuracy = 1 };
+        public static UnitSymbol Current_mA = new UnitSymbol { Spec = UnitType.UT_Electrical_Current, Unit = DisplayUnitType.DUT_MILLIAMPERES, Symbol = UnitSymbolType.UST_MA, Accuracy = 1 };
+        public static UnitSymbol Current_A = new UnitSymbol { Spec = UnitType.UT_Electrical_Current, Unit = DisplayUnitType.DUT_AMPERES, Symbol = UnitSymbolType.UST_A, Accuracy = 1 };
+        public static UnitSymbol Current_kA = new UnitSymbol { Spec = UnitType.UT_Electrical_Current, Unit = DisplayUnitType.DUT_KILOAMPERES, Symbol = UnitSymbolType.UST_KA, Accuracy = 1 };
 
         /// <summary>
         /// The voltage and temperature presets set no Accuracy, so they keep the class default of
         /// 1.
         /// </summary>
-        public static UnitSymbol Voltage_kV = new UnitSymbol { Spec = UnitType.UT_Electrical_Potential, Unit = DisplayUnitType.DUT_KILOVOLTS, Symbol = UnitSymbolType.UST_KILOVOLT };
-        public static UnitSymbol Voltage_V = new UnitSymbol { Spec = UnitType.UT_Electrical_Potential, Unit = DisplayUnitType.DUT_VOLTS, Symbol = UnitSymbolType.UST_VOLT };
+        public static UnitSymbol Voltage_kV = new UnitSymbol { Spec = UnitType.UT_Electrical_Potential, Unit = DisplayUnitType.DUT_KILOVOLTS, Symbol = UnitSymbolType.UST_KV };
+        public static UnitSymbol Voltage_V = new UnitSymbol { Spec = UnitType.UT_Electrical_Potential, Unit = DisplayUnitType.DUT_VOLTS, Symbol = UnitSymbolType.UST_V };
 
         public static UnitSymbol ElectricalTemperature = new UnitSymbol { Spec = UnitType.UT_Electrical_Temperature, Unit = DisplayUnitType.DUT_CELSIUS, Symbol = UnitSymbolType.UST_DEGREE_C };
 
@@ -56,8 +56,8 @@ namespace zalrator.WireInConduit.Extensions.Parameters
                     // so it is turned off first.
                     if (format.UseDefault)
                         format.UseDefault = false;
-                    format.Accuracy = theUnit.Accuracy;
                     format.DisplayUnits = theUnit.Unit;
+                    format.Accuracy = theUnit.Accuracy;
                     format.UnitSymbol = theUnit.Symbol;
                 }
             }

@@ -39,32 +39,33 @@ namespace zalrator.WireInConduit.Revit.Views
             this.QuestionLabel.Content = question;
         }
 
-        private void WireTrue()
+        private bool WireTrue()
         {
-            // As in PanelTrue, any exception from the view model or the external call is
-            // swallowed. The button therefore still closes the dialog with true even when nothing
-            // was queued.
+            // As in PanelTrue, an exception from the view model or the external call is swallowed
+            // and reported as false, so the button closes the dialog with false when nothing was
+            // queued.
             try
             {
                 external.AddElement(this.ElementsViewModel.GetSelectedElement());
                 external.Raise();
+                return true;
             }
-            catch { }
+            catch { return false; }
         }
-        private void PanelTrue()
+        private bool PanelTrue()
         {
             try
             {
                 external.AddElements(this.ElementsViewModel.GetElements());
                 external.Raise();
+                return true;
             }
-            catch { }
+            catch { return false; }
         }
 
         private void Button_OnlyWire_Click(object sender, RoutedEventArgs e)
         {
-            this.WireTrue();
-            this.CloseDialog(true);
+            this.CloseDialog(this.WireTrue());
         }
         private void Button_Cancel_Click(object sender, RoutedEventArgs e)
         {
@@ -72,8 +73,7 @@ namespace zalrator.WireInConduit.Revit.Views
         }
         private void Button_AllPanel_Click(object sender, RoutedEventArgs e)
         {
-            this.PanelTrue();
-            this.CloseDialog(true);
+            this.CloseDialog(this.PanelTrue());
         }
         private void CloseDialog(bool dialogResult = true)
         {

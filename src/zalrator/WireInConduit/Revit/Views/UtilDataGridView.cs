@@ -39,16 +39,25 @@ namespace zalrator.WireInConduit.Revit.Views
             dataGrid.RowHeight = 24;
             dataGrid.CanUserDeleteRows = false;
 
-            // The handler runs on every can-execute query for the delete command, which WPF may
-            // issue more than once, and it never sets CanExecute. With CanUserDeleteRows off, the
-            // grid removes nothing itself, so any removal is up to the subscribers.
+            // The delete command stays enabled although CanUserDeleteRows is off. Running it raises
+            // the removal events once and is marked handled, so the grid removes nothing itself
+            // and any removal is up to the subscribers.
             CommandManager.AddPreviewCanExecuteHandler(dataGrid,
+                (sender, e) => {
+                    if (e.Command == DataGrid.DeleteCommand)
+                    {
+                        e.CanExecute = true;
+                        e.Handled = true;
+                    }
+                });
+            CommandManager.AddPreviewExecutedHandler(dataGrid,
                 (sender, e) => {
                     DataGrid grid = (DataGrid)sender;
                     if (e.Command == DataGrid.DeleteCommand)
                     {
                         this.RemoveItems?.Invoke(grid.SelectedItems);
                         this.RemoveItem?.Invoke(grid.SelectedItem);
+                        e.Handled = true;
                     }
                 });
 

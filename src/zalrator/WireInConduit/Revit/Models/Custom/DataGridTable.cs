@@ -127,11 +127,12 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
         }
         /// <summary>
         /// GetCellContent returns the generated element inside the cell, whose Parent is the
-        /// DataGridCell; when that content is not generated, the result is null.
+        /// DataGridCell; with no current column, or when that content is not generated, the result
+        /// is null.
         /// </summary>
         private static DataGridCell GetDataGridCell(DataGridCellInfo cellInfo)
         {
-            var content = cellInfo.Column.GetCellContent(cellInfo.Item);
+            var content = cellInfo.Column?.GetCellContent(cellInfo.Item);
             if (content != null)
                 return (DataGridCell)content.Parent;
             return null;
@@ -750,12 +751,13 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
         }
         private void DataGridTable_KeyDown(object sender, KeyEventArgs e)
         {
-            // F5 refreshes; Delete with no modifier clears the selected cells.
+            // F5 refreshes; Delete with no modifier clears the selected cells, unless a cell is
+            // being edited, whose editor keeps the keystroke.
             if (e.Key == Key.F5)
             {
                 RefreshDataGridSafe(this);
             }
-            if (e.Key == Key.Delete && Keyboard.Modifiers == ModifierKeys.None)
+            if (e.Key == Key.Delete && Keyboard.Modifiers == ModifierKeys.None && GetDataGridCell(this.CurrentCell)?.IsEditing != true)
             {
                 CellDelete();
             }

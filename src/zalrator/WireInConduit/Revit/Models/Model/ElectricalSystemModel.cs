@@ -628,7 +628,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
         /// <summary>
         /// Holds only the size name shown in the wire list. Instances are created afresh by GetWire
-        /// and GetWires.
+        /// and GetWires, so two with the same name are equal.
         /// </summary>
         public class WireModel
         {
@@ -641,6 +641,8 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                     m_Name = value;
                 }
             }
+            public override bool Equals(object obj) => obj is WireModel wire && wire.Name == Name;
+            public override int GetHashCode() => Name?.GetHashCode() ?? 0;
         }
 
         private WireModel GetWire()

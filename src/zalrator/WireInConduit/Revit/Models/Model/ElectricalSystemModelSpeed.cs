@@ -802,11 +802,13 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
         /// <summary>
         /// Carries only the size name that the service reads and writes, so the grid can list the
-        /// wire sizes as objects.
+        /// wire sizes as objects. Two with the same name are equal.
         /// </summary>
         public class WireModel
         {
             public string Name { get; set; }
+            public override bool Equals(object obj) => obj is WireModel wire && wire.Name == Name;
+            public override int GetHashCode() => Name?.GetHashCode() ?? 0;
         }
     }
 }

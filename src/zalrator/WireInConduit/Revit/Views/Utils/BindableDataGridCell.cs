@@ -5,7 +5,7 @@
  * rewrites the list whenever the selected cells change, and rebuilds the current-item binder as
  * well. The binders are kept on the grid in private attached properties so the next change can
  * find and unhook them. SelectedItem binds two-way by default, so the item the binder writes flows
- * back to its source.
+ * back to its source. A null SelectedItems gets no SelectedItemsBinder.
  */
 using System;
 using System.Collections;
@@ -31,8 +31,9 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
         private static SelectedItemsBinder GetSelectedItemsBinder(DependencyObject d) => (SelectedItemsBinder)d.GetValue(SelectedItemsBinderProperty);
         private static void SetSelectedItemsBinder(DependencyObject d, SelectedItemsBinder value) => d.SetValue(SelectedItemsBinderProperty, value);
         /// <summary>
-        /// Setting this on a DataGrid is what wires up both binders. On any other element, earlier
-        /// binders are only unhooked and nothing new is attached.
+        /// Setting this to a list on a DataGrid is what wires up both binders; a null value wires up
+        /// only the current-item binder. On any other element, earlier binders are only unhooked
+        /// and nothing new is attached.
         /// </summary>
         public static readonly DependencyProperty SelectedItemsProperty = DependencyProperty.RegisterAttached(SelectedItemsPropertyName, typeof(IList), typeof(BindableDataGridCell), new FrameworkPropertyMetadata(default(object), new PropertyChangedCallback(OnSelectedItemsPropertyChanged)));
 
@@ -156,7 +157,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
                 oldBinder.UnBind();
             }
 
-            if (d is DataGrid dataGrid)
+            if (d is DataGrid dataGrid && e.NewValue != null)
             {
                 SetSelectedItemsBinder(d, new SelectedItemsBinder(dataGrid, (IList)e.NewValue));
                 GetSelectedItemsBinder(d).Bind();
@@ -170,7 +171,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
         /// <summary>
         /// The parameter is typed as Selector for use from XAML, but only a DataGrid gets a binder.
         /// </summary>
-        public static void SetSelectedItems(Selector elementName, System.Collections.IEnumerable value) => elementName.SetValue(SelectedItemsProperty, value);
+        public static void SetSelectedItems(Selector elementName, IList value) => elementName.SetValue(SelectedItemsProperty, value);
         public static System.Collections.IEnumerable GetSelectedItems(Selector elementName) => (System.Collections.IEnumerable)elementName.GetValue(SelectedItemsProperty);
         #endregion
 

@@ -4,7 +4,7 @@
  * stored on the list box. It then builds a new one that copies the list into the selection and
  * subscribes to the list box's SelectionChanged, and to the list's CollectionChanged when the list
  * is observable. Each handler checks before adding, so when a change echoes back from the other
- * side, no duplicate is added.
+ * side, no duplicate is added. A null value gets no new binder.
  */
 using System;
 using System.Collections;
@@ -132,16 +132,16 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
                 oldBinder.UnBind();
             }
 
-            // Only a ListBox gets a new binder; for any other element the old binder is just
-            // unhooked. The new value is cast to IList.
-            if (d is ListBox listBox)
+            // Only a ListBox given a list gets a new binder; for any other element, or a null
+            // value, the old binder is just unhooked. The new value is cast to IList.
+            if (d is ListBox listBox && e.NewValue != null)
             {
                 SetSelectedItemsBinder(d, new SelectedItemsBinder(listBox, (IList)e.NewValue));
                 GetSelectedItemsBinder(d).Bind();
             }
         }
 
-        public static void SetSelectedItems(Selector elementName, System.Collections.IEnumerable value) => elementName.SetValue(SelectedItemsProperty, value);
+        public static void SetSelectedItems(Selector elementName, IList value) => elementName.SetValue(SelectedItemsProperty, value);
         public static System.Collections.IEnumerable GetSelectedItems(Selector elementName) => (System.Collections.IEnumerable)elementName.GetValue(SelectedItemsProperty);
     }
 }

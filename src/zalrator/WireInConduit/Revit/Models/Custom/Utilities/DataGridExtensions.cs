@@ -49,7 +49,7 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
 
             if (presenter == null)
             {
-                grid.ScrollIntoView(row, grid.Columns[column]);
+                grid.ScrollIntoView(row.Item, grid.Columns[column]);
                 presenter = GetVisualChild<DataGridCellsPresenter>(row);
             }
 

@@ -134,10 +134,9 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
       dataTemplate.VisualTree = elementFactory;
       templateColumn.CellTemplate = dataTemplate;
       style1.Setters.Add((SetterBase) new Setter(ContentControl.ContentTemplateProperty, (object) this.NewTextBlockTemplate(path, StringTable.GetString9())));
-      // Scalar display binds only the StringTable.GetString4 string as its path, whereas the list
-      // and object-list display templates bind path.
+      // Scalar and list display bind path, and object-list display binds the name under path.
       foreach (Type type in this.valueTypes)
-        style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBlockTemplate(StringTable.GetString4(), StringTable.GetString9())));
+        style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       foreach (Type type in this.listTypes)
         style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       foreach (Type type in this.objectListTypes)
