@@ -134,10 +134,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (Equals(Panel, value)) return;
 
-                var panel = Panel;
-                var phases1 = Phases;
-                var name1 = Name;
-                var background1 = Background;
+                var oldPanel = Panel;
+                var oldPhases = Phases;
+                var oldName = Name;
+                var oldBackground = Background;
 
                 // An exception from SelectPanel or DisconnectPanel is caught here, and the
                 // notifications below still run, comparing the snapshots with whatever the circuit
@@ -153,10 +153,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
                 // Background is reported first because it depends on which panel the circuit now
                 // uses, through GetBackgroundPanel.
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(Name), name1, Name);
-                OnPropertyChanged(nameof(Phases), phases1, Phases);
-                OnPropertyChanged(nameof(Panel), panel, Panel);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(Name), oldName, Name);
+                OnPropertyChanged(nameof(Phases), oldPhases, Phases);
+                OnPropertyChanged(nameof(Panel), oldPanel, Panel);
             }
         }
 
@@ -176,12 +176,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (string.Equals(this.PanelName, value, StringComparison.Ordinal)) return;
-                var panelName1 = PanelName;
+                var oldPanelName = PanelName;
                 // The name is written onto the panel element itself, not onto the circuit, through
                 // ParameterWriter.SetParameterValue with the panel name parameter. Only PanelName is reported,
                 // although ToString also uses it.
                 ParameterWriter.SetParameterValue(m_ElectricalSystem.BaseEquipment, BuiltInParameter.RBS_ELEC_PANEL_NAME, value);
-                OnPropertyChanged(nameof(PanelName), panelName1, PanelName);
+                OnPropertyChanged(nameof(PanelName), oldPanelName, PanelName);
             }
         }
 
@@ -195,15 +195,15 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // Ordinal comparison, so a change in letter case alone counts as a new value and
                 // is written.
                 if (string.Equals(this.LoadName, value, StringComparison.Ordinal)) return;
-                var loadName1 = LoadName;
-                var phases1 = Phases;
-                var name1 = Name;
+                var oldLoadName = LoadName;
+                var oldPhases = Phases;
+                var oldName = Name;
                 // Name and Phases are snapshotted and reported too, since both are re-read from
                 // the circuit after the load name changes.
                 m_ElectricalSystem.LoadName = value;
-                OnPropertyChanged(nameof(Name), name1, Name);
-                OnPropertyChanged(nameof(Phases), phases1, Phases);
-                OnPropertyChanged(nameof(LoadName), loadName1, LoadName);
+                OnPropertyChanged(nameof(Name), oldName, Name);
+                OnPropertyChanged(nameof(Phases), oldPhases, Phases);
+                OnPropertyChanged(nameof(LoadName), oldLoadName, LoadName);
             }
         }
 
@@ -218,17 +218,17 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // ampacity-based Iz and the background colour, so all four are reported before
                 // WireType itself.
                 if (Equals(this.WireType, value)) return;
-                var wireType1 = WireType;
-                var background1 = Background;
-                var currentWire1 = CurrentWire;
-                var wire1 = Wire;
-                var wireSize1 = WireSize;
+                var oldWireType = WireType;
+                var oldBackground = Background;
+                var oldCurrentWire = CurrentWire;
+                var oldWire = Wire;
+                var oldWireSize = WireSize;
                 m_ElectricalSystem.WireType = value;
-                OnPropertyChanged(nameof(WireSize), wireSize1, WireSize);
-                OnPropertyChanged(nameof(Wire), wire1, Wire);
-                OnPropertyChanged(nameof(CurrentWire), currentWire1, CurrentWire);
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(WireType), wireType1, WireType);
+                OnPropertyChanged(nameof(WireSize), oldWireSize, WireSize);
+                OnPropertyChanged(nameof(Wire), oldWire, Wire);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(WireType), oldWireType, WireType);
             }
         }
 
@@ -248,19 +248,19 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // Exact double comparison. Any write here changes both Ib and Iz, which each
                 // multiply or divide by FCT × FCA.
                 if (FCA == value) return;
-                var fCA1 = FCA;
-                var background1 = Background;
-                var currentWire1 = CurrentWire;
-                var currentCalc1 = CurrentCalc;
+                var oldFCA = FCA;
+                var oldBackground = Background;
+                var oldCurrentWire = CurrentWire;
+                var oldCurrentCalc = CurrentCalc;
 
                 // Stored through the parameter factory; the circuit's own current and ampacity are
                 // unchanged, and only the derived values move.
                 m_parameterFCA.Value = value;
 
-                OnPropertyChanged(nameof(CurrentCalc), currentCalc1, CurrentCalc);
-                OnPropertyChanged(nameof(CurrentWire), currentWire1, CurrentWire);
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(FCA), fCA1, FCA);
+                OnPropertyChanged(nameof(CurrentCalc), oldCurrentCalc, CurrentCalc);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(FCA), oldFCA, FCA);
             }
         }
 
@@ -275,17 +275,17 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // Mirrors the FCA setter: the product FCT × FCA feeds both CurrentCalc and
                 // CurrentWire, so both are snapshotted and reported.
                 if (FCT == value) return;
-                var fCT1 = FCT;
-                var background1 = Background;
-                var currentWire1 = CurrentWire;
-                var currentCalc1 = CurrentCalc;
+                var oldFCT = FCT;
+                var oldBackground = Background;
+                var oldCurrentWire = CurrentWire;
+                var oldCurrentCalc = CurrentCalc;
 
                 m_parameterFCT.Value = value;
 
-                OnPropertyChanged(nameof(CurrentCalc), currentCalc1, CurrentCalc);
-                OnPropertyChanged(nameof(CurrentWire), currentWire1, CurrentWire);
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(FCT), fCT1, FCT);
+                OnPropertyChanged(nameof(CurrentCalc), oldCurrentCalc, CurrentCalc);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(FCT), oldFCT, FCT);
             }
         }
 
@@ -316,24 +316,24 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (Rating == value) return;
-                var rating1 = Rating;
-                var wire1 = this.Wire;
-                var background1 = Background;
-                var currentWire1 = this.CurrentWire;
-                var currentCalc1 = this.CurrentCalc;
-                var wireSize1 = this.WireSize;
+                var oldRating = Rating;
+                var oldWire = this.Wire;
+                var oldBackground = Background;
+                var oldCurrentWire = this.CurrentWire;
+                var oldCurrentCalc = this.CurrentCalc;
+                var oldWireSize = this.WireSize;
 
                 // Writing the rating on the circuit affects the size and ampacity it reports, so
                 // WireSize, Wire, Iz, Ib and Background are all snapshotted before and reported
                 // after.
                 m_ElectricalSystem.Rating = value;
 
-                OnPropertyChanged(nameof(WireSize), wireSize1, WireSize);
-                OnPropertyChanged(nameof(CurrentCalc), currentCalc1, CurrentCalc);
-                OnPropertyChanged(nameof(CurrentWire), currentWire1, CurrentWire);
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(Wire), wire1, Wire);
-                OnPropertyChanged(nameof(Rating), rating1, Rating);
+                OnPropertyChanged(nameof(WireSize), oldWireSize, WireSize);
+                OnPropertyChanged(nameof(CurrentCalc), oldCurrentCalc, CurrentCalc);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(Wire), oldWire, Wire);
+                OnPropertyChanged(nameof(Rating), oldRating, Rating);
             }
         }
 
@@ -348,25 +348,25 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // current, and reports all of them after the write, since they are re-read from
                 // the circuit and the service afterwards.
                 if (DIcurrent == value) return;
-                var dIcurrent1 = DIcurrent;
-                var currentCalc1 = this.CurrentCalc;
-                var wire1 = this.Wire;
-                var background1 = Background;
-                var currentWire1 = this.CurrentWire;
-                var rating1 = this.Rating;
-                var wireSize1 = this.WireSize;
+                var oldDIcurrent = DIcurrent;
+                var oldCurrentCalc = this.CurrentCalc;
+                var oldWire = this.Wire;
+                var oldBackground = Background;
+                var oldCurrentWire = this.CurrentWire;
+                var oldRating = this.Rating;
+                var oldWireSize = this.WireSize;
 
                 // DIcurrent is the value Background checks against both Iz and Current, so a
                 // change here can switch the row between warning and panel colours.
                 m_parameterDIcurrent.Value = value;
 
-                OnPropertyChanged(nameof(WireSize), wireSize1, WireSize);
-                OnPropertyChanged(nameof(Rating), rating1, Rating);
-                OnPropertyChanged(nameof(CurrentWire), currentWire1, CurrentWire);
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(Wire), wire1, Wire);
-                OnPropertyChanged(nameof(CurrentCalc), currentCalc1, CurrentCalc);
-                OnPropertyChanged(nameof(DIcurrent), dIcurrent1, DIcurrent);
+                OnPropertyChanged(nameof(WireSize), oldWireSize, WireSize);
+                OnPropertyChanged(nameof(Rating), oldRating, Rating);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(Wire), oldWire, Wire);
+                OnPropertyChanged(nameof(CurrentCalc), oldCurrentCalc, CurrentCalc);
+                OnPropertyChanged(nameof(DIcurrent), oldDIcurrent, DIcurrent);
             }
         }
 
@@ -379,9 +379,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (string.Equals(DItype, value, StringComparison.Ordinal)) return;
-                var dItype1 = DItype;
+                var oldDItype = DItype;
                 m_parameterDItype.Value = value;
-                OnPropertyChanged(nameof(DItype), dItype1, DItype);
+                OnPropertyChanged(nameof(DItype), oldDItype, DItype);
             }
         }
 
@@ -396,9 +396,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DIshort == value) return;
-                var dIshort1 = DIshort;
+                var oldDIshort = DIshort;
                 m_parameterDIshort.Value = value * 1000;
-                OnPropertyChanged(nameof(DIshort), dIshort1, DIshort);
+                OnPropertyChanged(nameof(DIshort), oldDIshort, DIshort);
             }
         }
 
@@ -412,9 +412,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // Plain pass-through to the integer parameter, with no dependent properties to
                 // report.
                 if (DRgroup == value) return;
-                var dRgroup1 = DRgroup;
+                var oldDRgroup = DRgroup;
                 m_parameterDRgroup.Value = value;
-                OnPropertyChanged(nameof(DRgroup), dRgroup1, DRgroup);
+                OnPropertyChanged(nameof(DRgroup), oldDRgroup, DRgroup);
             }
         }
 
@@ -426,9 +426,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DRcurrent == value) return;
-                var dRcurrent1 = DRcurrent;
+                var oldDRcurrent = DRcurrent;
                 m_parameterDRcurrent.Value = value;
-                OnPropertyChanged(nameof(DRcurrent), dRcurrent1, DRcurrent);
+                OnPropertyChanged(nameof(DRcurrent), oldDRcurrent, DRcurrent);
             }
         }
 
@@ -440,9 +440,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (string.Equals(DRtype, value, StringComparison.Ordinal)) return;
-                var dRtype1 = DRtype;
+                var oldDRtype = DRtype;
                 m_parameterDRtype.Value = value;
-                OnPropertyChanged(nameof(DRtype), dRtype1, DRtype);
+                OnPropertyChanged(nameof(DRtype), oldDRtype, DRtype);
             }
         }
 
@@ -456,9 +456,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DRprotection == value) return;
-                var dRprotection1 = DRprotection;
+                var oldDRprotection = DRprotection;
                 m_parameterDRprotection.Value = value / 1000;
-                OnPropertyChanged(nameof(DRprotection), dRprotection1, DRprotection);
+                OnPropertyChanged(nameof(DRprotection), oldDRprotection, DRprotection);
             }
         }
 
@@ -475,9 +475,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DRpoles == value) return;
-                var dRpoles1 = DRpoles;
+                var oldDRpoles = DRpoles;
                 m_parameterDRpoles.Value = value;
-                OnPropertyChanged(nameof(DRpoles), dRpoles1, DRpoles);
+                OnPropertyChanged(nameof(DRpoles), oldDRpoles, DRpoles);
             }
         }
 
@@ -489,9 +489,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DRDIcurrent == value) return;
-                var dRDIcurrent1 = DRDIcurrent;
+                var oldDRDIcurrent = DRDIcurrent;
                 m_parameterDRDIcurrent.Value = value;
-                OnPropertyChanged(nameof(DRDIcurrent), dRDIcurrent1, DRDIcurrent);
+                OnPropertyChanged(nameof(DRDIcurrent), oldDRDIcurrent, DRDIcurrent);
             }
         }
 
@@ -503,9 +503,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (string.Equals(DRDItype, value, StringComparison.Ordinal)) return;
-                var dRDItype1 = DRDItype;
+                var oldDRDItype = DRDItype;
                 m_parameterDRDItype.Value = value;
-                OnPropertyChanged(nameof(DRDItype), dRDItype1, DRDItype);
+                OnPropertyChanged(nameof(DRDItype), oldDRDItype, DRDItype);
             }
         }
 
@@ -518,9 +518,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DRDIshort == value) return;
-                var dRDIshort1 = DRDIshort;
+                var oldDRDIshort = DRDIshort;
                 m_parameterDRDIshort.Value = value * 1000;
-                OnPropertyChanged(nameof(DRDIshort), dRDIshort1, DRDIshort);
+                OnPropertyChanged(nameof(DRDIshort), oldDRDIshort, DRDIshort);
             }
         }
 
@@ -533,9 +533,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (DPScurrent == value) return;
-                var dPScurrent1 = DPScurrent;
+                var oldDPScurrent = DPScurrent;
                 m_parameterDPScurrent.Value = value * 1000;
-                OnPropertyChanged(nameof(DPScurrent), dPScurrent1, DPScurrent);
+                OnPropertyChanged(nameof(DPScurrent), oldDPScurrent, DPScurrent);
             }
         }
 
@@ -547,9 +547,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (string.Equals(DPSvoltage, value, StringComparison.Ordinal)) return;
-                var dPSvoltage1 = DPSvoltage;
+                var oldDPSvoltage = DPSvoltage;
                 m_parameterDPSvoltage.Value = value;
-                OnPropertyChanged(nameof(DPSvoltage), dPSvoltage1, DPSvoltage);
+                OnPropertyChanged(nameof(DPSvoltage), oldDPSvoltage, DPSvoltage);
             }
         }
 
@@ -561,9 +561,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (string.Equals(DPStype, value, StringComparison.Ordinal)) return;
-                var dPStype1 = DPStype;
+                var oldDPStype = DPStype;
                 m_parameterDPStype.Value = value;
-                OnPropertyChanged(nameof(DPStype), dPStype1, DPStype);
+                OnPropertyChanged(nameof(DPStype), oldDPStype, DPStype);
             }
         }
 
@@ -604,19 +604,19 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             set
             {
                 if (Equals(Wire, value)) return;
-                var wire1 = Wire;
-                var background1 = Background;
-                var currentWire1 = this.CurrentWire;
-                var rating1 = Rating;
+                var oldWire = Wire;
+                var oldBackground = Background;
+                var oldCurrentWire = this.CurrentWire;
+                var oldRating = Rating;
 
                 // SetWire assigns Rating through its own setter, so the Rating setter's
                 // notifications fire first and this setter's follow with its own snapshots.
                 this.SetWire(value);
 
-                OnPropertyChanged(nameof(CurrentWire), currentWire1, CurrentWire);
-                OnPropertyChanged(nameof(Background), background1, Background);
-                OnPropertyChanged(nameof(Rating), rating1, Rating);
-                OnPropertyChanged(nameof(Wire), wire1, Wire);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
+                OnPropertyChanged(nameof(Rating), oldRating, Rating);
+                OnPropertyChanged(nameof(Wire), oldWire, Wire);
             }
         }
 
@@ -648,18 +648,16 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         private WireModel GetWire()
         {
             var name = this.m_WireAmpacityService.GetWireSizeHotOrCableSizeName(this.m_ElectricalSystem);
-            var vertexWire = new WireModel { Name = name };
-            return vertexWire;
+            return new WireModel { Name = name };
         }
 
         /// <summary>
         /// Converts the chosen size name into an ampacity through the service and stores it as the
         /// circuit's rating. The wire size is not written directly.
         /// </summary>
-        private void SetWire(WireModel vertexWire)
+        private void SetWire(WireModel wire)
         {
-            var name = vertexWire.Name;
-            this.Rating = this.m_WireAmpacityService.GetWireAmpacity(this.m_ElectricalSystem, name);
+            this.Rating = this.m_WireAmpacityService.GetWireAmpacity(this.m_ElectricalSystem, wire.Name);
         }
 
         /// <summary>
@@ -707,9 +705,9 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 // Only a changed value is stored and reported, with its old and new text.
                 if (string.Equals(m_ToolTip, value, StringComparison.Ordinal)) return;
-                var toolTip1 = ToolTip;
+                var oldToolTip = ToolTip;
                 m_ToolTip = value;
-                OnPropertyChanged(nameof(ToolTip), toolTip1, ToolTip);
+                OnPropertyChanged(nameof(ToolTip), oldToolTip, ToolTip);
             }
         }
 
@@ -771,15 +769,15 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         /// </summary>
         private string GetLengthText()
         {
-            var lengthNoUnits = m_ElectricalSystem.Length;
+            var length = m_ElectricalSystem.Length;
             var document = m_ElectricalSystem.Document;
             try
             {
-                lengthNoUnits *= UtilUnits.UnitsConvertFactorLength(document);
+                length *= UtilUnits.UnitsConvertFactorLength(document);
             }
             catch { }
 
-            return string.Format("{0:F2} m", lengthNoUnits);
+            return string.Format("{0:F2} m", length);
         }
         #endregion
 
@@ -808,24 +806,24 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         private string GetBackgroundPanel()
         {
             var panels = this.Panels;
-            var offset = 360d / panels.Count;
+            var hueStep = 360d / panels.Count;
             for (int i = 0; i < panels.Count; i++)
             {
                 if (panels[i].Id == this.Panel?.Id)
                 {
-                    return this.ToColorHex(offset * i);
+                    return this.ToColorHex(hueStep * i);
                 }
             }
             return this.ToColorHex(255, 255, 255);
         }
 
         /// <summary>
-        /// Passes the hue, a saturation defaulting to 32 and two fixed values to
+        /// Passes the hue, an alpha defaulting to 32 and two fixed values to
         /// ColorExtension.setHsl on an empty Color, then turns the result into hex with toHex.
         /// </summary>
-        private string ToColorHex(double hue, int saturation = 32)
+        private string ToColorHex(double hue, int alpha = 32)
         {
-            return ColorExtension.toHex(ColorExtension.setHsl(global::System.Drawing.Color.Empty, saturation, hue, 1d, 0.8));
+            return ColorExtension.toHex(ColorExtension.setHsl(global::System.Drawing.Color.Empty, alpha, hue, 1d, 0.8));
         }
 
         /// <summary>
