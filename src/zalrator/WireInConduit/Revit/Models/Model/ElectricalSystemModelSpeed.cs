@@ -123,10 +123,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
                 // Panel, Phases, Name and Background are snapshotted before the change so that
                 // each change event carries both the before and the after value.
-                var old = Panel;
-                object old_Phases = Phases;
-                object old_Name = Name;
-                object old_Background = Background;
+                var oldPanel = Panel;
+                var oldPhases = Phases;
+                var oldName = Name;
+                var oldBackground = Background;
 
                 // Any exception from selecting or disconnecting is swallowed, and the
                 // notifications below still run, reading whatever state the element is left in.
@@ -145,17 +145,14 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 }
                 catch { }
 
-                object new_Background = Background;
-                OnPropertyChanged(nameof(Background), old_Background, new_Background);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
 
-                object new_Name = Name;
-                OnPropertyChanged(nameof(Name), old_Name, new_Name);
+                OnPropertyChanged(nameof(Name), oldName, Name);
 
-                object new_Phases = Phases;
-                OnPropertyChanged(nameof(Phases), old_Phases, new_Phases);
+                OnPropertyChanged(nameof(Phases), oldPhases, Phases);
 
                 // Panel is announced last, after the properties derived from it.
-                OnPropertyChanged(nameof(Panel), old, Panel);
+                OnPropertyChanged(nameof(Panel), oldPanel, Panel);
             }
             get => _electricalSystem.BaseEquipment;
         }
@@ -173,13 +170,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(LoadName, value)) return;
 
-                var old = LoadName;
+                var oldLoadName = LoadName;
                 // Written straight to the element; no other property depends on it, so only
                 // LoadName is announced.
                 _electricalSystem.LoadName = value;
 
-                object newValue = LoadName;
-                OnPropertyChanged(nameof(LoadName), old, newValue);
+                OnPropertyChanged(nameof(LoadName), oldLoadName, LoadName);
             }
             get => _electricalSystem.LoadName;
         }
@@ -195,24 +191,20 @@ namespace zalrator.WireInConduit.Revit.Models.Model
                 // Wire, CurrentWire and Background are all derived from the system's wiring
                 // through the service, so they are snapshotted here and re-announced after the
                 // write.
-                var old = WireType;
-                var old_Wire = this.Wire;
-                var old_CurrentWire = CurrentWire;
-                var old_Background = this.Background;
+                var oldWireType = WireType;
+                var oldWire = this.Wire;
+                var oldCurrentWire = CurrentWire;
+                var oldBackground = this.Background;
 
                 _electricalSystem.WireType = value;
 
-                object Wire = this.Wire;
-                OnPropertyChanged(nameof(Wire), old_Wire, Wire);
+                OnPropertyChanged(nameof(Wire), oldWire, Wire);
 
-                object Current = this.CurrentWire;
-                OnPropertyChanged(nameof(CurrentWire), old_CurrentWire, Current);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
 
-                object Background = this.Background;
-                OnPropertyChanged(nameof(Background), old_Background, Background);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
 
-                object newValue = WireType;
-                OnPropertyChanged(nameof(WireType), old, newValue);
+                OnPropertyChanged(nameof(WireType), oldWireType, WireType);
             }
             get => _electricalSystem.WireType;
         }
@@ -243,26 +235,22 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (FCA == value) return;
 
-                var old = FCA;
-                var old_Current_Calc = CurrentCalc;
-                var old_CurrentWire = CurrentWire;
-                var old_Background = this.Background;
+                var oldFCA = FCA;
+                var oldCurrentCalc = CurrentCalc;
+                var oldCurrentWire = CurrentWire;
+                var oldBackground = this.Background;
 
                 // The new factor changes CurrentCalc and CurrentWire, and through CurrentWire also
                 // Background, so all three are re-announced with their captured old values.
                 _FCA.Value = value;
 
-                object Current_Calc = this.CurrentCalc;
-                OnPropertyChanged(nameof(CurrentCalc), old_Current_Calc, Current_Calc);
+                OnPropertyChanged(nameof(CurrentCalc), oldCurrentCalc, CurrentCalc);
 
-                object Current = this.CurrentWire;
-                OnPropertyChanged(nameof(CurrentWire), old_CurrentWire, Current);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
 
-                object Background = this.Background;
-                OnPropertyChanged(nameof(Background), old_Background, Background);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
 
-                object newValue = FCA;
-                OnPropertyChanged(nameof(FCA), old, newValue);
+                OnPropertyChanged(nameof(FCA), oldFCA, FCA);
             }
             get => _FCA.Value;
         }
@@ -280,25 +268,21 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (FCT == value) return;
 
-                var old = FCT;
-                var old_Current_Calc = CurrentCalc;
-                var old_CurrentWire = CurrentWire;
-                var old_Background = this.Background;
+                var oldFCT = FCT;
+                var oldCurrentCalc = CurrentCalc;
+                var oldCurrentWire = CurrentWire;
+                var oldBackground = this.Background;
 
                 // Same dependents as FCA, since both factors enter the same product.
                 _FCT.Value = value;
 
-                object Current_Calc = this.CurrentCalc;
-                OnPropertyChanged(nameof(CurrentCalc), old_Current_Calc, Current_Calc);
+                OnPropertyChanged(nameof(CurrentCalc), oldCurrentCalc, CurrentCalc);
 
-                object Current = this.CurrentWire;
-                OnPropertyChanged(nameof(CurrentWire), old_CurrentWire, Current);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
 
-                object Background = this.Background;
-                OnPropertyChanged(nameof(Background), old_Background, Background);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
 
-                object newValue = FCT;
-                OnPropertyChanged(nameof(FCT), old, newValue);
+                OnPropertyChanged(nameof(FCT), oldFCT, FCT);
             }
             get => _FCT.Value;
         }
@@ -329,16 +313,14 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DIcurrent == value) return;
 
-                var old = DIcurrent;
+                var oldDIcurrent = DIcurrent;
                 // Only Background depends on this value, through the comparisons in GetBackground.
-                var old_Background = this.Background;
+                var oldBackground = this.Background;
                 _DIcurrent.Value = value;
 
-                object Background = this.Background;
-                OnPropertyChanged(nameof(Background), old_Background, Background);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
 
-                object newValue = DIcurrent;
-                OnPropertyChanged(nameof(DIcurrent), old, newValue);
+                OnPropertyChanged(nameof(DIcurrent), oldDIcurrent, DIcurrent);
             }
             get => _DIcurrent.Value;
         }
@@ -352,11 +334,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(DItype, value)) return;
 
-                var old = DItype;
+                var oldDItype = DItype;
                 _DItype.Value = value;
 
-                object newValue = DItype;
-                OnPropertyChanged(nameof(DItype), old, newValue);
+                OnPropertyChanged(nameof(DItype), oldDItype, DItype);
             }
             get => _DItype.Value;
         }
@@ -370,13 +351,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DIshort == value) return;
 
-                var old = DIshort;
+                var oldDIshort = DIshort;
                 // Stored as the entered value times 1000 and divided by 1000 on read, so entering
                 // 6 writes 6000 to the parameter and reads back as 6.
                 _DIshort.Value = value * 1000d;
 
-                object newValue = DIshort;
-                OnPropertyChanged(nameof(DIshort), old, newValue);
+                OnPropertyChanged(nameof(DIshort), oldDIshort, DIshort);
             }
             get => _DIshort.Value / 1000d;
         }
@@ -393,11 +373,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DRgroup == value) return;
 
-                var old = DRgroup;
+                var oldDRgroup = DRgroup;
                 _DRgroup.Value = value;
 
-                object newValue = DRgroup;
-                OnPropertyChanged(nameof(DRgroup), old, newValue);
+                OnPropertyChanged(nameof(DRgroup), oldDRgroup, DRgroup);
             }
             get => _DRgroup.Value;
         }
@@ -410,11 +389,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DRcurrent == value) return;
 
-                var old = DRcurrent;
+                var oldDRcurrent = DRcurrent;
                 _DRcurrent.Value = value;
 
-                object newValue = DRcurrent;
-                OnPropertyChanged(nameof(DRcurrent), old, newValue);
+                OnPropertyChanged(nameof(DRcurrent), oldDRcurrent, DRcurrent);
             }
             get => _DRcurrent.Value;
         }
@@ -427,11 +405,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(DRtype, value)) return;
 
-                var old = DRtype;
+                var oldDRtype = DRtype;
                 _DRtype.Value = value;
 
-                object newValue = DRtype;
-                OnPropertyChanged(nameof(DRtype), old, newValue);
+                OnPropertyChanged(nameof(DRtype), oldDRtype, DRtype);
             }
             get => _DRtype.Value;
         }
@@ -444,13 +421,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DRprotection == value) return;
 
-                var old = DRprotection;
+                var oldDRprotection = DRprotection;
                 // Scaled the opposite way to DIshort: entering 30 stores 0.03, and reading
                 // multiplies by 1000 again.
                 _DRprotection.Value = value / 1000d;
 
-                object newValue = DRprotection;
-                OnPropertyChanged(nameof(DRprotection), old, newValue);
+                OnPropertyChanged(nameof(DRprotection), oldDRprotection, DRprotection);
             }
             get => _DRprotection.Value * 1000d;
         }
@@ -467,11 +443,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DRpoles == value) return;
 
-                var old = DRpoles;
+                var oldDRpoles = DRpoles;
                 _DRpoles.Value = value;
 
-                object newValue = DRpoles;
-                OnPropertyChanged(nameof(DRpoles), old, newValue);
+                OnPropertyChanged(nameof(DRpoles), oldDRpoles, DRpoles);
             }
             get => _DRpoles.Value;
         }
@@ -484,11 +459,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DRDIcurrent == value) return;
 
-                var old = DRDIcurrent;
+                var oldDRDIcurrent = DRDIcurrent;
                 _DRDIcurrent.Value = value;
 
-                object newValue = DRDIcurrent;
-                OnPropertyChanged(nameof(DRDIcurrent), old, newValue);
+                OnPropertyChanged(nameof(DRDIcurrent), oldDRDIcurrent, DRDIcurrent);
             }
             get => _DRDIcurrent.Value;
         }
@@ -501,11 +475,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(DRDItype, value)) return;
 
-                var old = DRDItype;
+                var oldDRDItype = DRDItype;
                 _DRDItype.Value = value;
 
-                object newValue = DRDItype;
-                OnPropertyChanged(nameof(DRDItype), old, newValue);
+                OnPropertyChanged(nameof(DRDItype), oldDRDItype, DRDItype);
             }
             get => _DRDItype.Value;
         }
@@ -518,12 +491,11 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DRDIshort == value) return;
 
-                var old = DRDIshort;
+                var oldDRDIshort = DRDIshort;
                 // Same times-1000 storage as DIshort.
                 _DRDIshort.Value = value * 1000d;
 
-                object newValue = DRDIshort;
-                OnPropertyChanged(nameof(DRDIshort), old, newValue);
+                OnPropertyChanged(nameof(DRDIshort), oldDRDIshort, DRDIshort);
             }
             get => _DRDIshort.Value / 1000d;
         }
@@ -540,12 +512,11 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (DPScurrent == value) return;
 
-                var old = DPScurrent;
+                var oldDPScurrent = DPScurrent;
                 // Same times-1000 storage as DIshort: entering 2 writes 2000.
                 _DPScurrent.Value = value * 1000d;
 
-                object newValue = DPScurrent;
-                OnPropertyChanged(nameof(DPScurrent), old, newValue);
+                OnPropertyChanged(nameof(DPScurrent), oldDPScurrent, DPScurrent);
             }
             get => _DPScurrent.Value / 1000d;
         }
@@ -558,11 +529,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(DPSvoltage, value)) return;
 
-                var old = DPSvoltage;
+                var oldDPSvoltage = DPSvoltage;
                 _DPSvoltage.Value = value;
 
-                object newValue = DPSvoltage;
-                OnPropertyChanged(nameof(DPSvoltage), old, newValue);
+                OnPropertyChanged(nameof(DPSvoltage), oldDPSvoltage, DPSvoltage);
             }
             get => _DPSvoltage.Value;
         }
@@ -575,11 +545,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(DPStype, value)) return;
 
-                var old = DPStype;
+                var oldDPStype = DPStype;
                 _DPStype.Value = value;
 
-                object newValue = DPStype;
-                OnPropertyChanged(nameof(DPStype), old, newValue);
+                OnPropertyChanged(nameof(DPStype), oldDPStype, DPStype);
             }
             get => _DPStype.Value;
         }
@@ -609,21 +578,18 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (Equals(Wire, value)) return;
 
-                var old = Wire;
-                var old_Background = this.Background;
-                var old_CurrentWire = CurrentWire;
+                var oldWire = Wire;
+                var oldBackground = this.Background;
+                var oldCurrentWire = CurrentWire;
                 // SetWire hands only the name to the service, which applies it to the system;
                 // CurrentWire and Background are then read again for the events.
                 SetWire(value);
 
-                object Current = this.CurrentWire;
-                OnPropertyChanged(nameof(CurrentWire), old_CurrentWire, Current);
+                OnPropertyChanged(nameof(CurrentWire), oldCurrentWire, CurrentWire);
 
-                object Background = this.Background;
-                OnPropertyChanged(nameof(Background), old_Background, Background);
+                OnPropertyChanged(nameof(Background), oldBackground, Background);
 
-                object newValue = Wire;
-                OnPropertyChanged(nameof(Wire), old, newValue);
+                OnPropertyChanged(nameof(Wire), oldWire, Wire);
             }
             get => GetWire();
         }
@@ -642,8 +608,7 @@ namespace zalrator.WireInConduit.Revit.Models.Model
 
         private void SetWire(WireModel wire)
         {
-            var name = wire.Name;
-            _wireAmpacityService.SetWireAmpacity(_electricalSystem, name);
+            _wireAmpacityService.SetWireAmpacity(_electricalSystem, wire.Name);
         }
 
         /// <summary>
@@ -722,11 +687,10 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             {
                 if (string.Equals(_ToolTip, value)) return;
 
-                var old = ToolTip;
+                var oldToolTip = ToolTip;
                 _ToolTip = value;
 
-                object newValue = ToolTip;
-                OnPropertyChanged(nameof(ToolTip), old, newValue);
+                OnPropertyChanged(nameof(ToolTip), oldToolTip, ToolTip);
             }
             get => _ToolTip;
         }
@@ -765,12 +729,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             var panels = this.Panels;
             // Panels runs a new document query here, so each Background read queries the document
             // once.
-            var hue = 360d / panels.Count;
+            var hueStep = 360d / panels.Count;
             for (int i = 0; i < panels.Count; i++)
             {
                 if (panels[i].Id == Panel?.Id)
                 {
-                    return GetColorAlphaHue(hue * i);
+                    return GetColorAlphaHue(hueStep * i);
                 }
             }
             return GetColorLoad(255, 255, 255);
