@@ -50,16 +50,16 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             // too. A null value disconnects the circuit from its panel instead of selecting one.
             set
             {
-                var currentValue = this.Panel;
+                var oldPanel = this.Panel;
 
                 if (Equals(Panel, value)) return;
 
-                var lastName = this.Name;
+                var oldName = this.Name;
                 if (value != null) electricalSystem.SelectPanel(value);
                 else electricalSystem.DisconnectPanel();
 
-                this.OnPropertyChanged(nameof(Name), lastName, this.Name);
-                this.OnPropertyChanged(nameof(Panel), currentValue, this.Panel);
+                this.OnPropertyChanged(nameof(Name), oldName, this.Name);
+                this.OnPropertyChanged(nameof(Panel), oldPanel, this.Panel);
             }
         }
 
@@ -73,13 +73,13 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             // is not reported as changed here.
             set
             {
-                var currentValue = this.PanelName;
+                var oldPanelName = this.PanelName;
 
                 if (string.Equals(PanelName, value)) return;
 
                 ParameterWriter.SetParameterValue(electricalSystem.BaseEquipment, BuiltInParameter.RBS_ELEC_PANEL_NAME, value);
 
-                this.OnPropertyChanged(nameof(PanelName), currentValue, this.PanelName);
+                this.OnPropertyChanged(nameof(PanelName), oldPanelName, this.PanelName);
             }
         }
 
@@ -92,15 +92,15 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             // announced alongside LoadName.
             set
             {
-                var currentValue = this.LoadName;
+                var oldLoadName = this.LoadName;
 
                 if (string.Equals(LoadName, value)) return;
 
-                var lastName = this.Name;
+                var oldName = this.Name;
                 electricalSystem.LoadName = value;
 
-                this.OnPropertyChanged(nameof(Name), lastName, this.Name);
-                this.OnPropertyChanged(nameof(LoadName), currentValue, this.LoadName);
+                this.OnPropertyChanged(nameof(Name), oldName, this.Name);
+                this.OnPropertyChanged(nameof(LoadName), oldLoadName, this.LoadName);
             }
         }
 
@@ -117,15 +117,15 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             // first and announced before WireType.
             set
             {
-                var currentValue = this.WireType;
+                var oldWireType = this.WireType;
 
                 if (Equals(WireType, value)) return;
 
-                var lastSize = this.WireSize;
+                var oldWireSize = this.WireSize;
                 electricalSystem.WireType = value;
 
-                this.OnPropertyChanged(nameof(WireSize), lastSize, this.WireSize);
-                this.OnPropertyChanged(nameof(WireType), currentValue, this.WireType);
+                this.OnPropertyChanged(nameof(WireSize), oldWireSize, this.WireSize);
+                this.OnPropertyChanged(nameof(WireType), oldWireType, this.WireType);
             }
         }
 
@@ -155,12 +155,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             }
             set
             {
-                var currentValue = this.ToolTip;
+                var oldToolTip = this.ToolTip;
 
                 if (string.Equals(toolTip, value)) return;
 
                 toolTip = value;
-                this.OnPropertyChanged(nameof(ToolTip), currentValue, this.ToolTip);
+                this.OnPropertyChanged(nameof(ToolTip), oldToolTip, this.ToolTip);
             }
         }
 
@@ -251,13 +251,12 @@ namespace zalrator.WireInConduit.Revit.Models.Model
         /// </summary>
         private string GetColor(byte R, byte G, byte B, byte A = 64)
         {
-            var colorString = string.Format(@"#{0}{1}{2}{3}",
+            return string.Format(@"#{0}{1}{2}{3}",
                 (A.ToString("X").Length == 1 ? string.Format(@"0{0}", A.ToString("X")) : A.ToString("X")),
                 (R.ToString("X").Length == 1 ? string.Format(@"0{0}", R.ToString("X")) : R.ToString("X")),
                 (G.ToString("X").Length == 1 ? string.Format(@"0{0}", G.ToString("X")) : G.ToString("X")),
                 (B.ToString("X").Length == 1 ? string.Format(@"0{0}", B.ToString("X")) : B.ToString("X"))
             );
-            return colorString;
         }
 
         public override string ToString()
