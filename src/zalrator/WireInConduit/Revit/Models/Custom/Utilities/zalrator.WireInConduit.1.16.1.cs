@@ -101,15 +101,15 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
       path1 = path1.Trim('.');
       templateColumn.CellTemplate = this.NewTextBlockTemplate(path, name);
       templateColumn.CellEditingTemplate = this.NewComboBoxNameTemplate(path, name);
-      templateColumn.ClipboardContentBinding = (BindingBase) new Binding(path1);
+      templateColumn.ClipboardContentBinding = new Binding(path1);
       templateColumn.SortMemberPath = path1;
       // Cell text is left aligned while the header is centred through both content alignment and
       // TextAlignment, the same styling NewColumnValue applies.
       templateColumn.CellStyle = new System.Windows.Style(typeof (DataGridCell));
-      templateColumn.CellStyle.Setters.Add((SetterBase) new Setter(TextBlock.TextAlignmentProperty, (object) TextAlignment.Left));
+      templateColumn.CellStyle.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, TextAlignment.Left));
       templateColumn.HeaderStyle = new System.Windows.Style(typeof (DataGridColumnHeader));
-      templateColumn.HeaderStyle.Setters.Add((SetterBase) new Setter(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, (object) System.Windows.HorizontalAlignment.Center));
-      templateColumn.HeaderStyle.Setters.Add((SetterBase) new Setter(TextBlock.TextAlignmentProperty, (object) TextAlignment.Center));
+      templateColumn.HeaderStyle.Setters.Add(new Setter(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, System.Windows.HorizontalAlignment.Center));
+      templateColumn.HeaderStyle.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, TextAlignment.Center));
       return templateColumn;
     }
 
@@ -122,53 +122,53 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     public DataGridTemplateColumn NewColumnValue(string path)
     {
       DataGridTemplateColumn templateColumn = new DataGridTemplateColumn();
-      templateColumn.ClipboardContentBinding = (BindingBase) new Binding(path);
+      templateColumn.ClipboardContentBinding = new Binding(path);
       System.Windows.Style style1 = new System.Windows.Style();
       style1.TargetType = typeof (ContentControl);
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (ContentControl));
       // An empty Binding passes the row item itself as content, so the chosen template's bindings
       // resolve against the row, not against the cell value.
-      elementFactory.SetBinding(ContentControl.ContentProperty, (BindingBase) new Binding());
-      elementFactory.SetValue(FrameworkElement.StyleProperty, (object) style1);
+      elementFactory.SetBinding(ContentControl.ContentProperty, new Binding());
+      elementFactory.SetValue(FrameworkElement.StyleProperty, style1);
       DataTemplate dataTemplate = new DataTemplate();
       dataTemplate.VisualTree = elementFactory;
       templateColumn.CellTemplate = dataTemplate;
-      style1.Setters.Add((SetterBase) new Setter(ContentControl.ContentTemplateProperty, (object) this.NewTextBlockTemplate(path, StringTable.GetString9())));
+      style1.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       // Scalar and list display bind path, and object-list display binds the name under path.
       foreach (Type type in this.valueTypes)
-        style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
+        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       foreach (Type type in this.listTypes)
-        style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
+        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       foreach (Type type in this.objectListTypes)
-        style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString287())));
+        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString287())));
       foreach (Type type in this.boolTypes)
-        style1.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, true)));
+        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, true)));
       // The editing template repeats the same ContentControl pattern with a second style, so the
       // control used while editing can differ from the one used for display of the same type.
       System.Windows.Style style2 = new System.Windows.Style();
       style2.TargetType = typeof (ContentControl);
       FrameworkElementFactory elementFactory1 = new FrameworkElementFactory(typeof (ContentControl));
-      elementFactory1.SetBinding(ContentControl.ContentProperty, (BindingBase) new Binding());
-      elementFactory1.SetValue(FrameworkElement.StyleProperty, (object) style2);
+      elementFactory1.SetBinding(ContentControl.ContentProperty, new Binding());
+      elementFactory1.SetValue(FrameworkElement.StyleProperty, style2);
       DataTemplate dataTemplate1 = new DataTemplate();
       dataTemplate1.VisualTree = elementFactory1;
       templateColumn.CellEditingTemplate = dataTemplate1;
-      style2.Setters.Add((SetterBase) new Setter(ContentControl.ContentTemplateProperty, (object) this.NewTextBlockTemplate(path, StringTable.GetString9())));
+      style2.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       // Each type group maps to its editor: text box for scalars, plain combo box for typed lists,
       // name combo box for object lists and a clickable check box for bool.
       foreach (Type type in this.valueTypes)
-        style2.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewTextBoxTemplate(path)));
+        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBoxTemplate(path)));
       foreach (Type type in this.listTypes)
-        style2.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewComboBoxTemplate(path)));
+        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewComboBoxTemplate(path)));
       foreach (Type type in this.objectListTypes)
-        style2.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewComboBoxNameTemplate(path, StringTable.GetString287())));
+        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewComboBoxNameTemplate(path, StringTable.GetString287())));
       foreach (Type type in this.boolTypes)
-        style2.Triggers.Add((TriggerBase) this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, false)));
+        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, false)));
       templateColumn.CellStyle = new System.Windows.Style(typeof (DataGridCell));
-      templateColumn.CellStyle.Setters.Add((SetterBase) new Setter(TextBlock.TextAlignmentProperty, (object) TextAlignment.Left));
+      templateColumn.CellStyle.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, TextAlignment.Left));
       templateColumn.HeaderStyle = new System.Windows.Style(typeof (DataGridColumnHeader));
-      templateColumn.HeaderStyle.Setters.Add((SetterBase) new Setter(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, (object) System.Windows.HorizontalAlignment.Center));
-      templateColumn.HeaderStyle.Setters.Add((SetterBase) new Setter(TextBlock.TextAlignmentProperty, (object) TextAlignment.Center));
+      templateColumn.HeaderStyle.Setters.Add(new Setter(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, System.Windows.HorizontalAlignment.Center));
+      templateColumn.HeaderStyle.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, TextAlignment.Center));
       return templateColumn;
     }
 
@@ -181,9 +181,9 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     private DataTrigger NewDataTrigger(string path, Type type, DataTemplate template)
     {
       DataTrigger dataTrigger = new DataTrigger();
-      dataTrigger.Binding = (BindingBase) new Binding(path + StringTable.GetString291());
-      dataTrigger.Value = (object) type;
-      dataTrigger.Setters.Add((SetterBase) new Setter(ContentControl.ContentTemplateProperty, (object) template));
+      dataTrigger.Binding = new Binding(path + StringTable.GetString291());
+      dataTrigger.Value = type;
+      dataTrigger.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, template));
       return dataTrigger;
     }
 
@@ -194,12 +194,12 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
       if (name != StringTable.GetString9())
         path = path + StringTable.GetString4() + name;
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (TextBlock));
-      elementFactory.SetBinding(TextBlock.TextProperty, (BindingBase) new Binding(path));
-      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, (object) System.Windows.VerticalAlignment.Center);
-      elementFactory.SetValue(FrameworkElement.VerticalAlignmentProperty, (object) System.Windows.VerticalAlignment.Center);
+      elementFactory.SetBinding(TextBlock.TextProperty, new Binding(path));
+      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, System.Windows.VerticalAlignment.Center);
+      elementFactory.SetValue(FrameworkElement.VerticalAlignmentProperty, System.Windows.VerticalAlignment.Center);
       // The left padding of 4 keeps text off the cell border, and vertical centring keeps it level
       // with the editors that replace it.
-      elementFactory.SetValue(TextBlock.PaddingProperty, (object) new Thickness(4.0, 0.0, 0.0, 0.0));
+      elementFactory.SetValue(TextBlock.PaddingProperty, new Thickness(4.0, 0.0, 0.0, 0.0));
       return new DataTemplate()
       {
         VisualTree = elementFactory
@@ -213,8 +213,8 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     private DataTemplate NewTextBoxTemplate(string path)
     {
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (TextBox));
-      elementFactory.SetBinding(TextBox.TextProperty, (BindingBase) new Binding(path));
-      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, (object) System.Windows.VerticalAlignment.Center);
+      elementFactory.SetBinding(TextBox.TextProperty, new Binding(path));
+      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, System.Windows.VerticalAlignment.Center);
       this.SetFocusedSelf(elementFactory);
       return new DataTemplate()
       {
@@ -230,16 +230,16 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     private DataTemplate NewCheckBoxTemplate(string path, bool readOnly = false)
     {
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (CheckBox));
-      elementFactory.SetBinding(ToggleButton.IsCheckedProperty, (BindingBase) new Binding(path));
+      elementFactory.SetBinding(ToggleButton.IsCheckedProperty, new Binding(path));
       if (readOnly)
       {
-        elementFactory.SetValue(UIElement.IsHitTestVisibleProperty, (object) false);
-        elementFactory.SetValue(UIElement.FocusableProperty, (object) false);
+        elementFactory.SetValue(UIElement.IsHitTestVisibleProperty, false);
+        elementFactory.SetValue(UIElement.FocusableProperty, false);
       }
       else
         this.SetFocusedSelf(elementFactory);
-      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, (object) System.Windows.VerticalAlignment.Center);
-      elementFactory.SetValue(FrameworkElement.HorizontalAlignmentProperty, (object) System.Windows.HorizontalAlignment.Left);
+      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, System.Windows.VerticalAlignment.Center);
+      elementFactory.SetValue(FrameworkElement.HorizontalAlignmentProperty, System.Windows.HorizontalAlignment.Left);
       return new DataTemplate()
       {
         VisualTree = elementFactory
@@ -253,11 +253,11 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     private DataTemplate NewComboBoxTemplate(string path)
     {
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (ComboBox));
-      elementFactory.SetBinding(Selector.SelectedItemProperty, (BindingBase) new Binding(path));
-      elementFactory.SetBinding(ItemsControl.ItemsSourceProperty, (BindingBase) new Binding(path + StringTable.GetString286()));
+      elementFactory.SetBinding(Selector.SelectedItemProperty, new Binding(path));
+      elementFactory.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(path + StringTable.GetString286()));
       this.SetFocusedSelf(elementFactory);
-      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, (object) System.Windows.VerticalAlignment.Center);
-      elementFactory.SetValue(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, (object) System.Windows.HorizontalAlignment.Left);
+      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, System.Windows.VerticalAlignment.Center);
+      elementFactory.SetValue(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, System.Windows.HorizontalAlignment.Left);
       return new DataTemplate()
       {
         VisualTree = elementFactory
@@ -281,16 +281,16 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
       // name back to the source.
       binding3.Mode = BindingMode.OneWay;
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (ComboBox));
-      elementFactory.SetBinding(Selector.SelectedItemProperty, (BindingBase) binding1);
-      elementFactory.SetBinding(ItemsControl.ItemsSourceProperty, (BindingBase) binding2);
-      elementFactory.SetBinding(Selector.SelectedValueProperty, (BindingBase) binding3);
+      elementFactory.SetBinding(Selector.SelectedItemProperty, binding1);
+      elementFactory.SetBinding(ItemsControl.ItemsSourceProperty, binding2);
+      elementFactory.SetBinding(Selector.SelectedValueProperty, binding3);
       // DisplayMemberPath and SelectedValuePath both use name, so the text shown and the value
       // used for matching come from the same member.
-      elementFactory.SetValue(ItemsControl.DisplayMemberPathProperty, (object) name);
-      elementFactory.SetValue(Selector.SelectedValuePathProperty, (object) name);
+      elementFactory.SetValue(ItemsControl.DisplayMemberPathProperty, name);
+      elementFactory.SetValue(Selector.SelectedValuePathProperty, name);
       this.SetFocusedSelf(elementFactory);
-      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, (object) System.Windows.VerticalAlignment.Center);
-      elementFactory.SetValue(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, (object) System.Windows.HorizontalAlignment.Left);
+      elementFactory.SetValue(System.Windows.Controls.Control.VerticalContentAlignmentProperty, System.Windows.VerticalAlignment.Center);
+      elementFactory.SetValue(System.Windows.Controls.Control.HorizontalContentAlignmentProperty, System.Windows.HorizontalAlignment.Left);
       return new DataTemplate()
       {
         VisualTree = elementFactory
@@ -306,7 +306,7 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     {
       Binding binding = new Binding();
       binding.RelativeSource = RelativeSource.Self;
-      elementFactory.SetValue(FocusManager.FocusedElementProperty, (object) binding);
+      elementFactory.SetValue(FocusManager.FocusedElementProperty, binding);
     }
   }
 }
@@ -325,7 +325,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
       byte r = color.R;
       byte g = color.G;
       byte b = color.B;
-      return string.Format(StringTable.GetString292(), (object) (a.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), (object) a.ToString(StringTable.GetString293())) : a.ToString(StringTable.GetString293())), (object) (r.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), (object) r.ToString(StringTable.GetString293())) : r.ToString(StringTable.GetString293())), (object) (g.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), (object) g.ToString(StringTable.GetString293())) : g.ToString(StringTable.GetString293())), (object) (b.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), (object) b.ToString(StringTable.GetString293())) : b.ToString(StringTable.GetString293())));
+      return string.Format(StringTable.GetString292(), (a.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), a.ToString(StringTable.GetString293())) : a.ToString(StringTable.GetString293())), (r.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), r.ToString(StringTable.GetString293())) : r.ToString(StringTable.GetString293())), (g.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), g.ToString(StringTable.GetString293())) : g.ToString(StringTable.GetString293())), (b.ToString(StringTable.GetString293()).Length == 1 ? string.Format(StringTable.GetString294(), b.ToString(StringTable.GetString293())) : b.ToString(StringTable.GetString293())));
     }
 
     /// <summary>
@@ -358,23 +358,23 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       if (0 > alpha || 255 < alpha)
         throw new ArgumentOutOfRangeException(StringTable.GetString295());
-      if ((double) hue < 0.0 || (double) hue > 360.0)
+      if (hue < 0.0 || hue > 360.0)
         throw new ArgumentOutOfRangeException(StringTable.GetString296());
-      if ((double) saturation < 0.0 || (double) saturation > 1.0)
+      if (saturation < 0.0 || saturation > 1.0)
         throw new ArgumentOutOfRangeException(StringTable.GetString297());
-      if ((double) lighting < 0.0 || (double) lighting > 1.0)
+      if (lighting < 0.0 || lighting > 1.0)
         throw new ArgumentOutOfRangeException(StringTable.GetString298());
       // Zero saturation yields grey: all three channels are lightness times 255, and
       // Convert.ToInt32 rounds a .5 to the even integer, so lightness 0.5 gives 127.5 and then
       // 128.
-      if ((double) saturation == 0.0)
-        return System.Drawing.Color.FromArgb(alpha, Convert.ToInt32(lighting * (float) byte.MaxValue), Convert.ToInt32(lighting * (float) byte.MaxValue), Convert.ToInt32(lighting * (float) byte.MaxValue));
+      if (saturation == 0.0)
+        return System.Drawing.Color.FromArgb(alpha, Convert.ToInt32(lighting * byte.MaxValue), Convert.ToInt32(lighting * byte.MaxValue), Convert.ToInt32(lighting * byte.MaxValue));
       // num1 becomes the largest channel and num2 the smallest, and both formulas keep their
       // average equal to lightness. Example: lightness 0.75 and saturation 0.4 give num1 0.85 and
       // num2 0.65.
       float num1;
       float num2;
-      if ((double) lighting > 0.5)
+      if (lighting > 0.5)
       {
         num1 = lighting - lighting * saturation + saturation;
         num2 = lighting + lighting * saturation - saturation;
@@ -386,16 +386,16 @@ namespace zalrator.WireInConduit.Revit.Extensions
       }
       // num3 is the 60-degree sector from 0 to 6; a hue of exactly 360 gives 6, which the switch's
       // default branch treats like sector 0.
-      int num3 = (int) Math.Floor((double) (hue / 60f));
+      int num3 = (int) Math.Floor(hue / 60f);
       // Hues from 300 up are shifted below zero so the last sector measures its distance from pure
       // red, landing in -1 to 0 after the division by 60.
-      if (300.0 <= (double) hue)
+      if (300.0 <= hue)
         hue -= 360f;
       hue /= 60f;
       // Subtracting 2 times floor(((num3 + 1) mod 6) / 2) places hue in -1 to 1 around the nearest
       // primary: sectors 1 and 2 lose 2, sectors 3 and 4 lose 4, sectors 0, 5 and 6 lose nothing.
       // Example: hue 200 is sector 3, 200 / 60 is 3.33, and minus 4 gives -0.67.
-      hue -= 2f * (float) Math.Floor((double) (((float) num3 + 1f) % 6f / 2f));
+      hue -= 2f * (float) Math.Floor((num3 + 1f) % 6f / 2f);
       float num5;
       // Even sectors rise from the minimum and odd sectors fall toward it, giving num5, the middle
       // channel. Continuing hue 200 in an odd sector: num5 = num2 + 0.67 times (num1 - num2), two
@@ -406,9 +406,9 @@ namespace zalrator.WireInConduit.Revit.Extensions
         num5 = num2 - hue * (num1 - num2);
       // All three channels are scaled to 0 to 255 with the same round-half-to-even rule used for
       // grey.
-      int val1_1 = Convert.ToInt32(num1 * (float) byte.MaxValue);
-      int val1_2 = Convert.ToInt32(num5 * (float) byte.MaxValue);
-      int val1_3 = Convert.ToInt32(num2 * (float) byte.MaxValue);
+      int val1_1 = Convert.ToInt32(num1 * byte.MaxValue);
+      int val1_2 = Convert.ToInt32(num5 * byte.MaxValue);
+      int val1_3 = Convert.ToInt32(num2 * byte.MaxValue);
       // Each sector assigns largest, middle and smallest to red, green and blue; sector 3, as for
       // hue 200, gives blue the largest value and green the middle one.
       switch (num3)
@@ -441,9 +441,9 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       float brightness = color.GetBrightness();
       float lighting = brightness + brightness * percent;
-      if ((double) lighting > 1.0)
+      if (lighting > 1.0)
         lighting = 1f;
-      else if ((double) lighting <= 0.0)
+      else if (lighting <= 0.0)
         lighting = 0.1f;
       return ColorExtension.FromHsl(color.A, color.GetHue(), color.GetSaturation(), lighting);
     }
@@ -459,9 +459,9 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       float brightness = color.GetBrightness();
       float lighting = brightness - brightness * percent;
-      if ((double) lighting > 1.0)
+      if (lighting > 1.0)
         lighting = 1f;
-      else if ((double) lighting <= 0.0)
+      else if (lighting <= 0.0)
         lighting = 0.0f;
       return ColorExtension.FromHsl(color.A, color.GetHue(), color.GetSaturation(), lighting);
     }
@@ -527,7 +527,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
       catch
       {
       }
-      return (IEnumerable<Element>) new List<Element>();
+      return new List<Element>();
     }
   }
 }
@@ -572,17 +572,17 @@ namespace zalrator.WireInConduit.Revit.Extensions
               BoundingBoxIntersectsFilter relativeOutline = new BoundingBoxIntersectsFilter(outline);
               // Element types are excluded and the first intersecting instance of the same
               // category is taken, without checking its type or distance.
-              Element element2 = new FilteredElementCollector(linkDocument).WhereElementIsNotElementType().WherePasses((ElementFilter) elementCategoryFilter).WherePasses((ElementFilter) relativeOutline).ToElements().FirstOrDefault<Element>();
+              Element element2 = new FilteredElementCollector(linkDocument).WhereElementIsNotElementType().WherePasses(elementCategoryFilter).WherePasses(relativeOutline).ToElements().FirstOrDefault<Element>();
               if (element2 != null)
                 return new LinkElementId(revitLinkInstance.Id, element2.Id);
               // A miss writes the element and link ids to the console and the loop moves on to the
               // next monitored id.
-              Console.WriteLine(StringTable.GetString299(), (object) element.Id, (object) revitLinkInstance.Id);
+              Console.WriteLine(StringTable.GetString299(), element.Id, revitLinkInstance.Id);
             }
           }
         }
       }
-      return (LinkElementId) null;
+      return null;
     }
 
     /// <summary>
@@ -622,7 +622,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     public static string TagMaterialNameParameter(this WireType wireType)
     {
       // A new SharedTagMaterialName is created on each call, so nothing is cached between reads.
-      return wireType == null ? string.Empty : new SharedTagMaterialName().GetValue((Element) wireType);
+      return wireType == null ? string.Empty : new SharedTagMaterialName().GetValue(wireType);
     }
 
     /// <summary>
@@ -634,7 +634,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       // The four ground getters differ on a null wire type: lighting fixtures and lighting devices
       // fall back to false, electrical fixtures and electrical equipment to true.
-      return wireType != null && new SharedGroundLightingFixtures().GetValue((Element) wireType);
+      return wireType != null && new SharedGroundLightingFixtures().GetValue(wireType);
     }
 
     /// <summary>
@@ -644,7 +644,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     /// <returns></returns>
     public static bool GroundElectricalFixturesParameter(this WireType wireType)
     {
-      return wireType == null || new SharedGroundElectricalFixtures().GetValue((Element) wireType);
+      return wireType == null || new SharedGroundElectricalFixtures().GetValue(wireType);
     }
 
     /// <summary>
@@ -654,7 +654,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     /// <returns></returns>
     public static bool GroundLightingDevicesParameter(this WireType wireType)
     {
-      return wireType != null && new SharedGroundLightingDevices().GetValue((Element) wireType);
+      return wireType != null && new SharedGroundLightingDevices().GetValue(wireType);
     }
 
     /// <summary>
@@ -664,7 +664,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     /// <returns></returns>
     public static bool GroundElectricalEquipmentParameter(this WireType wireType)
     {
-      return wireType == null || new SharedGroundElectricalEquipment().GetValue((Element) wireType);
+      return wireType == null || new SharedGroundElectricalEquipment().GetValue(wireType);
     }
 
     /// <summary>
@@ -678,7 +678,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
         return;
       // Surrounding whitespace is trimmed before storing, so a name read back later carries no
       // leading or trailing spaces.
-      new SharedTagMaterialName().Get((Element) wireType).Value = (object) value.Trim();
+      new SharedTagMaterialName().Get(wireType).Value = value.Trim();
     }
 
     /// <summary>
@@ -692,7 +692,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
         return;
       // Each setter writes through the Value of the parameter object returned by Get and does
       // nothing when wireType is null, matching the null checks of the getters.
-      new SharedGroundLightingFixtures().Get((Element) wireType).Value = (object) value;
+      new SharedGroundLightingFixtures().Get(wireType).Value = value;
     }
 
     /// <summary>
@@ -704,7 +704,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       if (wireType == null)
         return;
-      new SharedGroundLightingDevices().Get((Element) wireType).Value = (object) value;
+      new SharedGroundLightingDevices().Get(wireType).Value = value;
     }
 
     /// <summary>
@@ -716,7 +716,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       if (wireType == null)
         return;
-      new SharedGroundElectricalFixtures().Get((Element) wireType).Value = (object) value;
+      new SharedGroundElectricalFixtures().Get(wireType).Value = value;
     }
 
     /// <summary>
@@ -728,7 +728,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
     {
       if (wireType == null)
         return;
-      new SharedGroundElectricalEquipment().Get((Element) wireType).Value = (object) value;
+      new SharedGroundElectricalEquipment().Get(wireType).Value = value;
     }
   }
 }
@@ -743,7 +743,7 @@ namespace ManifestResources
     /// </summary>
     public static string FindResourceName(this Assembly assembly, string suffix)
     {
-      return ((IEnumerable<string>) assembly.GetManifestResourceNames()).FirstOrDefault<string>((Func<string, bool>) (resourceName => resourceName.EndsWith(suffix, StringComparison.OrdinalIgnoreCase)));
+      return assembly.GetManifestResourceNames().FirstOrDefault(resourceName => resourceName.EndsWith(suffix, StringComparison.OrdinalIgnoreCase));
     }
 
     /// <summary>
@@ -753,7 +753,7 @@ namespace ManifestResources
     public static Stream OpenResourceStream(this Assembly assembly, string suffix)
     {
       string name = assembly.FindResourceName(suffix);
-      return name == null ? (Stream) null : assembly.GetManifestResourceStream(name);
+      return name == null ? null : assembly.GetManifestResourceStream(name);
     }
 
     /// <summary>
@@ -765,11 +765,11 @@ namespace ManifestResources
     {
       string name = assembly.FindResourceName(suffix);
       if (name == null)
-        return (string) null;
+        return null;
       using (Stream manifestResourceStream = assembly.GetManifestResourceStream(name))
       {
         if (manifestResourceStream == null)
-          return (string) null;
+          return null;
         using (StreamReader streamReader = new StreamReader(manifestResourceStream))
           return streamReader.ReadToEnd();
       }
@@ -817,8 +817,8 @@ namespace zalrator.WireInConduit.Revit.Electrical.MaterialSize
       // pattern and takes the first path returned; Directory.GetFiles gives no order guarantee, so
       // with several matches the chosen file is not fixed. Returns null when nothing is found.
       string[] files = Directory.GetFiles(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), StringTable.GetString300(), SearchOption.AllDirectories);
-      string d = files.Length != 0 ? files[0] : (string) null;
-      return d != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(File.ReadAllText(d)) : (MaterialSizeDatas) null;
+      string d = files.Length != 0 ? files[0] : null;
+      return d != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(File.ReadAllText(d)) : null;
     }
 
     internal static MaterialSizeDatas LoadFromResource()
@@ -826,7 +826,7 @@ namespace zalrator.WireInConduit.Revit.Electrical.MaterialSize
       // Uses the same StringTable.GetString300 string as a resource-name suffix, so the resource
       // loader and the file loader look for the same name.
       string d = typeof (MaterialSizeDatas).Assembly.ReadResourceText(StringTable.GetString300());
-      return d != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(d) : (MaterialSizeDatas) null;
+      return d != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(d) : null;
     }
   }
 }
