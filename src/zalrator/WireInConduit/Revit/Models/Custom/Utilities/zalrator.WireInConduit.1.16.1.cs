@@ -95,14 +95,14 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     public DataGridTemplateColumn NewColumnComboBox(string path, string name = "Name")
     {
       DataGridTemplateColumn templateColumn = new DataGridTemplateColumn();
-      string path1 = path + StringTable.GetString4() + name;
+      string memberPath = path + StringTable.GetString4() + name;
       // Only the clipboard and sort paths use this trimmed form; the cell templates below receive
       // path and name separately and combine them themselves.
-      path1 = path1.Trim('.');
+      memberPath = memberPath.Trim('.');
       templateColumn.CellTemplate = this.NewTextBlockTemplate(path, name);
       templateColumn.CellEditingTemplate = this.NewComboBoxNameTemplate(path, name);
-      templateColumn.ClipboardContentBinding = new Binding(path1);
-      templateColumn.SortMemberPath = path1;
+      templateColumn.ClipboardContentBinding = new Binding(memberPath);
+      templateColumn.SortMemberPath = memberPath;
       // Cell text is left aligned while the header is centred through both content alignment and
       // TextAlignment, the same styling NewColumnValue applies.
       templateColumn.CellStyle = new System.Windows.Style(typeof (DataGridCell));
@@ -123,47 +123,47 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     {
       DataGridTemplateColumn templateColumn = new DataGridTemplateColumn();
       templateColumn.ClipboardContentBinding = new Binding(path);
-      System.Windows.Style style1 = new System.Windows.Style();
-      style1.TargetType = typeof (ContentControl);
-      FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (ContentControl));
+      System.Windows.Style displayStyle = new System.Windows.Style();
+      displayStyle.TargetType = typeof (ContentControl);
+      FrameworkElementFactory displayFactory = new FrameworkElementFactory(typeof (ContentControl));
       // An empty Binding passes the row item itself as content, so the chosen template's bindings
       // resolve against the row, not against the cell value.
-      elementFactory.SetBinding(ContentControl.ContentProperty, new Binding());
-      elementFactory.SetValue(FrameworkElement.StyleProperty, style1);
-      DataTemplate dataTemplate = new DataTemplate();
-      dataTemplate.VisualTree = elementFactory;
-      templateColumn.CellTemplate = dataTemplate;
-      style1.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, this.NewTextBlockTemplate(path, StringTable.GetString9())));
+      displayFactory.SetBinding(ContentControl.ContentProperty, new Binding());
+      displayFactory.SetValue(FrameworkElement.StyleProperty, displayStyle);
+      DataTemplate displayTemplate = new DataTemplate();
+      displayTemplate.VisualTree = displayFactory;
+      templateColumn.CellTemplate = displayTemplate;
+      displayStyle.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       // Scalar and list display bind path, and object-list display binds the name under path.
       foreach (Type type in this.valueTypes)
-        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
+        displayStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       foreach (Type type in this.listTypes)
-        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
+        displayStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       foreach (Type type in this.objectListTypes)
-        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString287())));
+        displayStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBlockTemplate(path, StringTable.GetString287())));
       foreach (Type type in this.boolTypes)
-        style1.Triggers.Add(this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, true)));
+        displayStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, true)));
       // The editing template repeats the same ContentControl pattern with a second style, so the
       // control used while editing can differ from the one used for display of the same type.
-      System.Windows.Style style2 = new System.Windows.Style();
-      style2.TargetType = typeof (ContentControl);
-      FrameworkElementFactory elementFactory1 = new FrameworkElementFactory(typeof (ContentControl));
-      elementFactory1.SetBinding(ContentControl.ContentProperty, new Binding());
-      elementFactory1.SetValue(FrameworkElement.StyleProperty, style2);
-      DataTemplate dataTemplate1 = new DataTemplate();
-      dataTemplate1.VisualTree = elementFactory1;
-      templateColumn.CellEditingTemplate = dataTemplate1;
-      style2.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, this.NewTextBlockTemplate(path, StringTable.GetString9())));
+      System.Windows.Style editingStyle = new System.Windows.Style();
+      editingStyle.TargetType = typeof (ContentControl);
+      FrameworkElementFactory editingFactory = new FrameworkElementFactory(typeof (ContentControl));
+      editingFactory.SetBinding(ContentControl.ContentProperty, new Binding());
+      editingFactory.SetValue(FrameworkElement.StyleProperty, editingStyle);
+      DataTemplate editingTemplate = new DataTemplate();
+      editingTemplate.VisualTree = editingFactory;
+      templateColumn.CellEditingTemplate = editingTemplate;
+      editingStyle.Setters.Add(new Setter(ContentControl.ContentTemplateProperty, this.NewTextBlockTemplate(path, StringTable.GetString9())));
       // Each type group maps to its editor: text box for scalars, plain combo box for typed lists,
       // name combo box for object lists and a clickable check box for bool.
       foreach (Type type in this.valueTypes)
-        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBoxTemplate(path)));
+        editingStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewTextBoxTemplate(path)));
       foreach (Type type in this.listTypes)
-        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewComboBoxTemplate(path)));
+        editingStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewComboBoxTemplate(path)));
       foreach (Type type in this.objectListTypes)
-        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewComboBoxNameTemplate(path, StringTable.GetString287())));
+        editingStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewComboBoxNameTemplate(path, StringTable.GetString287())));
       foreach (Type type in this.boolTypes)
-        style2.Triggers.Add(this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, false)));
+        editingStyle.Triggers.Add(this.NewDataTrigger(path, type, this.NewCheckBoxTemplate(path, false)));
       templateColumn.CellStyle = new System.Windows.Style(typeof (DataGridCell));
       templateColumn.CellStyle.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, TextAlignment.Left));
       templateColumn.HeaderStyle = new System.Windows.Style(typeof (DataGridColumnHeader));
@@ -270,20 +270,20 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
     /// </summary>
     private DataTemplate NewComboBoxNameTemplate(string path, string name = "Name")
     {
-      Binding binding1 = new Binding(path);
+      Binding selectedItemBinding = new Binding(path);
       // PropertyChanged writes the chosen item back as soon as the selection changes rather than
       // waiting for the editor to lose focus.
-      binding1.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
-      Binding binding2 = new Binding(path + StringTable.GetString286());
-      Binding binding3 = new Binding(path + StringTable.GetString4() + name);
+      selectedItemBinding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
+      Binding itemsSourceBinding = new Binding(path + StringTable.GetString286());
+      Binding selectedValueBinding = new Binding(path + StringTable.GetString4() + name);
       // SelectedValue is one way, reading path's name member so the box can select the list item
       // whose name matches even when the held object is a different instance; it never writes a
       // name back to the source.
-      binding3.Mode = BindingMode.OneWay;
+      selectedValueBinding.Mode = BindingMode.OneWay;
       FrameworkElementFactory elementFactory = new FrameworkElementFactory(typeof (ComboBox));
-      elementFactory.SetBinding(Selector.SelectedItemProperty, binding1);
-      elementFactory.SetBinding(ItemsControl.ItemsSourceProperty, binding2);
-      elementFactory.SetBinding(Selector.SelectedValueProperty, binding3);
+      elementFactory.SetBinding(Selector.SelectedItemProperty, selectedItemBinding);
+      elementFactory.SetBinding(ItemsControl.ItemsSourceProperty, itemsSourceBinding);
+      elementFactory.SetBinding(Selector.SelectedValueProperty, selectedValueBinding);
       // DisplayMemberPath and SelectedValuePath both use name, so the text shown and the value
       // used for matching come from the same member.
       elementFactory.SetValue(ItemsControl.DisplayMemberPathProperty, name);
@@ -340,14 +340,13 @@ namespace zalrator.WireInConduit.Revit.Extensions
       double saturation,
       double lighting)
     {
-      color = ColorExtension.FromHsl(alpha, (float) hue, (float) saturation, (float) lighting);
-      return color;
+      return ColorExtension.FromHsl(alpha, (float) hue, (float) saturation, (float) lighting);
     }
 
     /// <summary>
     /// Converts hue in degrees 0 to 360 and saturation and lightness in 0 to 1 into an ARGB colour;
     /// any out-of-range argument throws ArgumentOutOfRangeException before work starts. Example:
-    /// hue 30, saturation 1, lightness 0.5 give num1 1, num2 0, sector 0 and num5 0.5, so red 255,
+    /// hue 30, saturation 1, lightness 0.5 give max 1, min 0, sector 0 and mid 0.5, so red 255,
     /// green 128, blue 0.
     /// </summary>
     public static System.Drawing.Color FromHsl(
@@ -369,63 +368,63 @@ namespace zalrator.WireInConduit.Revit.Extensions
       // 128.
       if (saturation == 0.0)
         return System.Drawing.Color.FromArgb(alpha, Convert.ToInt32(lighting * byte.MaxValue), Convert.ToInt32(lighting * byte.MaxValue), Convert.ToInt32(lighting * byte.MaxValue));
-      // num1 becomes the largest channel and num2 the smallest, and both formulas keep their
-      // average equal to lightness. Example: lightness 0.75 and saturation 0.4 give num1 0.85 and
-      // num2 0.65.
-      float num1;
-      float num2;
+      // max becomes the largest channel and min the smallest, and both formulas keep their
+      // average equal to lightness. Example: lightness 0.75 and saturation 0.4 give max 0.85 and
+      // min 0.65.
+      float max;
+      float min;
       if (lighting > 0.5)
       {
-        num1 = lighting - lighting * saturation + saturation;
-        num2 = lighting + lighting * saturation - saturation;
+        max = lighting - lighting * saturation + saturation;
+        min = lighting + lighting * saturation - saturation;
       }
       else
       {
-        num1 = lighting + lighting * saturation;
-        num2 = lighting - lighting * saturation;
+        max = lighting + lighting * saturation;
+        min = lighting - lighting * saturation;
       }
-      // num3 is the 60-degree sector from 0 to 6; a hue of exactly 360 gives 6, which the switch's
+      // sector is the 60-degree sector from 0 to 6; a hue of exactly 360 gives 6, which the switch's
       // default branch treats like sector 0.
-      int num3 = (int) Math.Floor(hue / 60f);
+      int sector = (int) Math.Floor(hue / 60f);
       // Hues from 300 up are shifted below zero so the last sector measures its distance from pure
       // red, landing in -1 to 0 after the division by 60.
       if (300.0 <= hue)
         hue -= 360f;
       hue /= 60f;
-      // Subtracting 2 times floor(((num3 + 1) mod 6) / 2) places hue in -1 to 1 around the nearest
+      // Subtracting 2 times floor(((sector + 1) mod 6) / 2) places hue in -1 to 1 around the nearest
       // primary: sectors 1 and 2 lose 2, sectors 3 and 4 lose 4, sectors 0, 5 and 6 lose nothing.
       // Example: hue 200 is sector 3, 200 / 60 is 3.33, and minus 4 gives -0.67.
-      hue -= 2f * (float) Math.Floor((num3 + 1f) % 6f / 2f);
-      float num5;
-      // Even sectors rise from the minimum and odd sectors fall toward it, giving num5, the middle
-      // channel. Continuing hue 200 in an odd sector: num5 = num2 + 0.67 times (num1 - num2), two
+      hue -= 2f * (float) Math.Floor((sector + 1f) % 6f / 2f);
+      float mid;
+      // Even sectors rise from the minimum and odd sectors fall toward it, giving mid, the middle
+      // channel. Continuing hue 200 in an odd sector: mid = min + 0.67 times (max - min), two
       // thirds of the way up.
-      if (num3 % 2 == 0)
-        num5 = hue * (num1 - num2) + num2;
+      if (sector % 2 == 0)
+        mid = hue * (max - min) + min;
       else
-        num5 = num2 - hue * (num1 - num2);
+        mid = min - hue * (max - min);
       // All three channels are scaled to 0 to 255 with the same round-half-to-even rule used for
       // grey.
-      int val1_1 = Convert.ToInt32(num1 * byte.MaxValue);
-      int val1_2 = Convert.ToInt32(num5 * byte.MaxValue);
-      int val1_3 = Convert.ToInt32(num2 * byte.MaxValue);
+      int maxChannel = Convert.ToInt32(max * byte.MaxValue);
+      int midChannel = Convert.ToInt32(mid * byte.MaxValue);
+      int minChannel = Convert.ToInt32(min * byte.MaxValue);
       // Each sector assigns largest, middle and smallest to red, green and blue; sector 3, as for
       // hue 200, gives blue the largest value and green the middle one.
-      switch (num3)
+      switch (sector)
       {
         case 1:
-          return System.Drawing.Color.FromArgb(alpha, val1_2, val1_1, val1_3);
+          return System.Drawing.Color.FromArgb(alpha, midChannel, maxChannel, minChannel);
         case 2:
-          return System.Drawing.Color.FromArgb(alpha, val1_3, val1_1, val1_2);
+          return System.Drawing.Color.FromArgb(alpha, minChannel, maxChannel, midChannel);
         case 3:
-          return System.Drawing.Color.FromArgb(alpha, val1_3, val1_2, val1_1);
+          return System.Drawing.Color.FromArgb(alpha, minChannel, midChannel, maxChannel);
         case 4:
-          return System.Drawing.Color.FromArgb(alpha, val1_2, val1_3, val1_1);
+          return System.Drawing.Color.FromArgb(alpha, midChannel, minChannel, maxChannel);
         case 5:
-          return System.Drawing.Color.FromArgb(alpha, val1_1, val1_3, val1_2);
+          return System.Drawing.Color.FromArgb(alpha, maxChannel, minChannel, midChannel);
         // Sectors 0 and 6 give red the largest value and green the middle one.
         default:
-          return System.Drawing.Color.FromArgb(alpha, val1_1, val1_2, val1_3);
+          return System.Drawing.Color.FromArgb(alpha, maxChannel, midChannel, minChannel);
       }
     }
 
@@ -481,9 +480,9 @@ namespace zalrator.WireInConduit.Revit.Extensions
       WireType wireType = electricalSystem.WireType;
       // Without a wire type the answer falls back to the system's ground conductor count; once a
       // wire type exists this count is not consulted at all.
-      bool flag = electricalSystem.GroundConductorsNumber > 0;
+      bool hasGroundConductors = electricalSystem.GroundConductorsNumber > 0;
       if (wireType == null)
-        return flag;
+        return hasGroundConductors;
       bool groundParameter = false;
       // The result is an OR across connected elements: one element whose category flag is true is
       // enough. Other categories add nothing, and a system with no elements yields false. Example:
@@ -558,7 +557,7 @@ namespace zalrator.WireInConduit.Revit.Extensions
             // Only the translation of the link transform is undone, by adding the negated origin.
             // Example: link origin (4, 0, 0) and element box minimum (10, 2, 0) search from (6, 2,
             // 0).
-            XYZ xyz = -revitLinkInstance.GetTotalTransform().Origin;
+            XYZ offset = -revitLinkInstance.GetTotalTransform().Origin;
             // A null view requests the model bounding box; an element without one skips this link
             // entirely.
             BoundingBoxXYZ boundingBox = element.get_BoundingBox((View) null);
@@ -566,15 +565,15 @@ namespace zalrator.WireInConduit.Revit.Extensions
             {
               ElementId id = element.Category.Id;
               ElementCategoryFilter elementCategoryFilter = new ElementCategoryFilter(id);
-              XYZ xyz2 = boundingBox.Min + xyz;
-              XYZ xyz3 = boundingBox.Max + xyz;
-              Outline outline = new Outline(xyz2, xyz3);
-              BoundingBoxIntersectsFilter relativeOutline = new BoundingBoxIntersectsFilter(outline);
+              XYZ searchMin = boundingBox.Min + offset;
+              XYZ searchMax = boundingBox.Max + offset;
+              Outline outline = new Outline(searchMin, searchMax);
+              BoundingBoxIntersectsFilter outlineFilter = new BoundingBoxIntersectsFilter(outline);
               // Element types are excluded and the first intersecting instance of the same
               // category is taken, without checking its type or distance.
-              Element element2 = new FilteredElementCollector(linkDocument).WhereElementIsNotElementType().WherePasses(elementCategoryFilter).WherePasses(relativeOutline).ToElements().FirstOrDefault<Element>();
-              if (element2 != null)
-                return new LinkElementId(revitLinkInstance.Id, element2.Id);
+              Element linkedElement = new FilteredElementCollector(linkDocument).WhereElementIsNotElementType().WherePasses(elementCategoryFilter).WherePasses(outlineFilter).ToElements().FirstOrDefault<Element>();
+              if (linkedElement != null)
+                return new LinkElementId(revitLinkInstance.Id, linkedElement.Id);
               // A miss writes the element and link ids to the console and the loop moves on to the
               // next monitored id.
               Console.WriteLine(StringTable.GetString299(), element.Id, revitLinkInstance.Id);
@@ -592,11 +591,11 @@ namespace zalrator.WireInConduit.Revit.Extensions
     /// </summary>
     private static bool IsSameTypeName(Element element, Element other)
     {
-      Document document1 = element.Document;
-      Document document2 = other.Document;
-      ElementType elementType1 = document1.GetElement(element.GetTypeId()) as ElementType;
-      ElementType elementType2 = document2.GetElement(other.GetTypeId()) as ElementType;
-      return elementType1.Name.Equals(elementType2.Name, StringComparison.InvariantCultureIgnoreCase);
+      Document elementDocument = element.Document;
+      Document otherDocument = other.Document;
+      ElementType elementType = elementDocument.GetElement(element.GetTypeId()) as ElementType;
+      ElementType otherType = otherDocument.GetElement(other.GetTypeId()) as ElementType;
+      return elementType.Name.Equals(otherType.Name, StringComparison.InvariantCultureIgnoreCase);
     }
   }
 }
@@ -817,16 +816,16 @@ namespace zalrator.WireInConduit.Revit.Electrical.MaterialSize
       // pattern and takes the first path returned; Directory.GetFiles gives no order guarantee, so
       // with several matches the chosen file is not fixed. Returns null when nothing is found.
       string[] files = Directory.GetFiles(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), StringTable.GetString300(), SearchOption.AllDirectories);
-      string d = files.Length != 0 ? files[0] : null;
-      return d != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(File.ReadAllText(d)) : null;
+      string file = files.Length != 0 ? files[0] : null;
+      return file != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(File.ReadAllText(file)) : null;
     }
 
     internal static MaterialSizeDatas LoadFromResource()
     {
       // Uses the same StringTable.GetString300 string as a resource-name suffix, so the resource
       // loader and the file loader look for the same name.
-      string d = typeof (MaterialSizeDatas).Assembly.ReadResourceText(StringTable.GetString300());
-      return d != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(d) : null;
+      string json = typeof (MaterialSizeDatas).Assembly.ReadResourceText(StringTable.GetString300());
+      return json != null ? zalrator.WireInConduit.Revit.Electrical.MaterialSize.MaterialSizeDatas.Deserialize(json) : null;
     }
   }
 }
