@@ -321,10 +321,10 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
         /// PropertyName plus a string-table suffix; returns false when ItemsSource is not
         /// enumerable, is empty, or no item has that property.
         /// </summary>
-        bool IsComboBox(object obj, string PropertyName)
+        bool IsComboBox(object itemsSource, string PropertyName)
         {
             string PropertyListName = PropertyName + StringTable.GetString286();
-            System.Collections.IEnumerable items = obj as System.Collections.IEnumerable;
+            System.Collections.IEnumerable items = itemsSource as System.Collections.IEnumerable;
             if (items != null)
             {
                 foreach (object item in items)
@@ -481,19 +481,19 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
             for (int i = 0; i < rows; i++)
                 columns = Math.Max(table[i].Count, columns);
 
-            for (int i1 = 0; i1 < selectedCellInfo.Count; i1++)
+            for (int rowIndex = 0; rowIndex < selectedCellInfo.Count; rowIndex++)
             {
-                var dataGridCellInfoRow = selectedCellInfo[i1];
-                for (int i2 = 0; i2 < dataGridCellInfoRow.Count; i2++)
+                var dataGridCellInfoRow = selectedCellInfo[rowIndex];
+                for (int columnIndex = 0; columnIndex < dataGridCellInfoRow.Count; columnIndex++)
                 {
-                    DataGridCellInfo info = dataGridCellInfoRow[i2];
+                    DataGridCellInfo info = dataGridCellInfoRow[columnIndex];
                     try
                     {
                         // Indices wrap: a 1x1 clipboard puts its one value in every selected cell,
                         // and a 2-row clipboard over 3 selected rows puts clipboard row 1 into
                         // selected row 3. An index past a short clipboard row throws, and only
                         // that cell is skipped.
-                        var text = table[i1 % rows][i2 % columns];
+                        var text = table[rowIndex % rows][columnIndex % columns];
                         this.PasteToInfo(info, text);
                     }
                     catch { }
@@ -549,8 +549,7 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
 
             try
             {
-                DataGridTable dataGrid = this;
-                RefreshDataGridSafe(dataGrid);
+                RefreshDataGridSafe(this);
             }
             catch { }
         }
@@ -730,21 +729,21 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
         /// string-table entry. When the type has no such method, it reads the property named by
         /// another entry instead. A non-string result, or neither member existing, gives null.
         /// </summary>
-        public string GetMethodName(object obj)
+        public string GetMethodName(object choice)
         {
             string DisplayName = StringTable.GetString287();
             string ToString = StringTable.GetString289();
-            System.Reflection.MethodInfo methodinfo = obj.GetType().GetMethod(ToString);
+            System.Reflection.MethodInfo methodinfo = choice.GetType().GetMethod(ToString);
             if (methodinfo != null)
             {
-                return methodinfo.Invoke(obj, new object[0]) as string;
+                return methodinfo.Invoke(choice, new object[0]) as string;
             }
             else
             {
-                PropertyInfo propertyInfo = obj.GetType().GetPropertyInfo(DisplayName);
+                PropertyInfo propertyInfo = choice.GetType().GetPropertyInfo(DisplayName);
                 if (propertyInfo != null)
                 {
-                    return propertyInfo.GetValue(obj, null) as string;
+                    return propertyInfo.GetValue(choice, null) as string;
                 }
             }
             return null;
