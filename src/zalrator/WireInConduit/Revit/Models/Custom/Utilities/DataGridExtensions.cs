@@ -95,8 +95,8 @@ namespace zalrator.WireInConduit.Revit.Models.Custom.Utilities
             int numVisuals = VisualTreeHelper.GetChildrenCount(parent);
             for (int i = 0; i < numVisuals; i++)
             {
-                Visual v = (Visual)VisualTreeHelper.GetChild(parent, i);
-                child = v as T ?? GetVisualChild<T>(v);
+                Visual visual = (Visual)VisualTreeHelper.GetChild(parent, i);
+                child = visual as T ?? GetVisualChild<T>(visual);
                 if (child != null)
                 {
                     break;
