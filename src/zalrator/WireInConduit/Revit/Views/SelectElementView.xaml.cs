@@ -113,21 +113,21 @@ namespace zalrator.WireInConduit.Revit.Views
                 this.FilteredElements = new FilteredCollectionView<object>(this.Elements, FilterComparer, default);
             }
 
-            private bool FilterComparer(object arg1, string arg2)
+            private bool FilterComparer(object element, string filterText)
             {
                 // The StringTable.GetString303 value is checked first, so that text shows only
                 // elements already selected instead of being searched for. Null or empty text
                 // shows everything. Any other text matches without regard to case; for example,
                 // "dev" keeps an item whose text is "Device 3".
-                if (arg2 == StringTable.GetString303())
+                if (filterText == StringTable.GetString303())
                 {
-                    return !(this.ElementsSelected.IndexOf(arg1) == -1);
+                    return !(this.ElementsSelected.IndexOf(element) == -1);
                 }
-                if (string.IsNullOrEmpty(arg2))
+                if (string.IsNullOrEmpty(filterText))
                 {
                     return true;
                 }
-                return !(arg1.ToString().IndexOf(arg2, StringComparison.InvariantCultureIgnoreCase) == -1);
+                return !(element.ToString().IndexOf(filterText, StringComparison.InvariantCultureIgnoreCase) == -1);
             }
 
             private void CloseDialog(bool dialogResult = true)
