@@ -65,20 +65,18 @@ namespace zalrator.WireInConduit.Revit.Views
             catch { }
         }
 
-        private bool Filter_Predicate(object obj)
+        private bool Filter_Predicate(object item)
         {
             // No text, or the StringTable.GetString9 value, shows every row. Otherwise an item
             // passes when its ToString contains the text, ignoring case; for example, filter "b2"
             // keeps an item whose text is "Panel B2 - 20A".
             if (this.Filter == null || this.Filter == StringTable.GetString9()) { return true; }
-            return (obj.ToString().IndexOf(this.Filter, StringComparison.OrdinalIgnoreCase) != -1);
+            return (item.ToString().IndexOf(this.Filter, StringComparison.OrdinalIgnoreCase) != -1);
         }
 
         private void TextChanged(object sender, TextChangedEventArgs e)
         {
-            var text = (sender as TextBox).Text;
-
-            this.Filter = text;
+            this.Filter = (sender as TextBox).Text;
             this.View?.Refresh();
         }
 
