@@ -46,9 +46,9 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
             /// The bound list is emptied here and stays empty until the grid's selected cells first
             /// change.
             /// </summary>
-            public SelectedItemsBinder(DataGrid DataGrid, IList collection)
+            public SelectedItemsBinder(DataGrid dataGrid, IList collection)
             {
-                this.DataGrid = DataGrid;
+                this.DataGrid = dataGrid;
                 this.Collection = collection;
 
                 if (this.DataGrid.SelectionMode == DataGridSelectionMode.Single)
@@ -171,8 +171,8 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
         /// <summary>
         /// The parameter is typed as Selector for use from XAML, but only a DataGrid gets a binder.
         /// </summary>
-        public static void SetSelectedItems(Selector elementName, IList value) => elementName.SetValue(SelectedItemsProperty, value);
-        public static System.Collections.IEnumerable GetSelectedItems(Selector elementName) => (System.Collections.IEnumerable)elementName.GetValue(SelectedItemsProperty);
+        public static void SetSelectedItems(Selector element, IList value) => element.SetValue(SelectedItemsProperty, value);
+        public static System.Collections.IEnumerable GetSelectedItems(Selector element) => (System.Collections.IEnumerable)element.GetValue(SelectedItemsProperty);
         #endregion
 
         #region SelectedItem
@@ -223,9 +223,9 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
             /// Shared by the seeding in Bind and by the event handler. It writes on the grid
             /// itself, so the value that changes is that grid's attached property.
             /// </summary>
-            void DataGrid_CurrentCellChanged(object e)
+            void DataGrid_CurrentCellChanged(object item)
             {
-                this.DataGrid.SetValue(DependencyProperty, e);
+                this.DataGrid.SetValue(DependencyProperty, item);
             }
 
             /// <summary>

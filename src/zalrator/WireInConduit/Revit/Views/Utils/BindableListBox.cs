@@ -61,7 +61,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
 
             public void Bind()
             {
-                this.listBox.SelectionChanged += this.OnListView_SelectionChanged;
+                this.listBox.SelectionChanged += this.OnListBox_SelectionChanged;
                 if (this.collection is INotifyCollectionChanged observable)
                 {
                     observable.CollectionChanged += this.OnCollection_Changed;
@@ -72,7 +72,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
             {
                 if (this.listBox != null)
                 {
-                    this.listBox.SelectionChanged -= this.OnListView_SelectionChanged;
+                    this.listBox.SelectionChanged -= this.OnListBox_SelectionChanged;
                 }
                 if (this.collection != null && this.collection is INotifyCollectionChanged observable)
                 {
@@ -109,7 +109,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
             /// Copies user selection into the list: items added to the selection go in once each,
             /// and items removed from it come out.
             /// </summary>
-            void OnListView_SelectionChanged(object sender, SelectionChangedEventArgs e)
+            void OnListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
             {
                 foreach (var item in e.AddedItems ?? (new object[] { }))
                 {
@@ -141,7 +141,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
             }
         }
 
-        public static void SetSelectedItems(Selector elementName, IList value) => elementName.SetValue(SelectedItemsProperty, value);
-        public static System.Collections.IEnumerable GetSelectedItems(Selector elementName) => (System.Collections.IEnumerable)elementName.GetValue(SelectedItemsProperty);
+        public static void SetSelectedItems(Selector element, IList value) => element.SetValue(SelectedItemsProperty, value);
+        public static System.Collections.IEnumerable GetSelectedItems(Selector element) => (System.Collections.IEnumerable)element.GetValue(SelectedItemsProperty);
     }
 }
