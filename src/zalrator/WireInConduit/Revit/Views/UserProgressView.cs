@@ -110,7 +110,7 @@ namespace zalrator.WireInConduit.Revit.Views
             try { this.DialogResult = true; } catch { this.Close(); }
         }
 
-        private void OnActiveChanged(object sender, EventArgs e)
+        private void Window_ContentRendered(object sender, EventArgs e)
         {
         }
 

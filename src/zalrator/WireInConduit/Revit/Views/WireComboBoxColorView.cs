@@ -116,7 +116,7 @@ namespace zalrator.WireInConduit.Revit.Views
             ColorSelectionElement();
         }
 
-        private void ComboBox_layout_A_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void ItemComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             ColorSelectionElement();
         }
