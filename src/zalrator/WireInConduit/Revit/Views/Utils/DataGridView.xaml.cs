@@ -130,8 +130,7 @@ namespace zalrator.WireInConduit.Revit.Views.Utils
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
             // Makes the main application window the owner through interop, so this window stays in
             // front of it.
-            System.Windows.Interop.WindowInteropHelper wih = new System.Windows.Interop.WindowInteropHelper(this);
-            wih.Owner = Autodesk.Windows.ComponentManager.ApplicationWindow;
+            new System.Windows.Interop.WindowInteropHelper(this).Owner = Autodesk.Windows.ComponentManager.ApplicationWindow;
             #endregion Window Settings
 
             // Window MinWidth and Height
