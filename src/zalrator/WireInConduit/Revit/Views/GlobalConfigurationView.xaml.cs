@@ -23,7 +23,7 @@ namespace zalrator.WireInConduit.Revit.Views
     {
         public GlobalConfigurationView(object dataContext, string title = "")
         {
-            var NameSpacePropertyGrid = typeof(PropertyGrid).Name;
+            var propertyGridTypeName = typeof(PropertyGrid).Name;
             this.DataContext = dataContext;
             this.Title = title;
             this.InitializeComponent();
