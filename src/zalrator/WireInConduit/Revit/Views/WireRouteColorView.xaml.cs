@@ -44,8 +44,8 @@ namespace zalrator.WireInConduit.Revit.Views
         private void InitializeContent()
         {
             // Content
-            FirstIconButton.Content = new Image() { Source = SelectedImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
-            SecondIconButton.Content = new Image() { Source = SetImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
+            FirstIconButton.Content = new Image() { Source = SelectImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
+            SecondIconButton.Content = new Image() { Source = PaintImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
             ThirdIconButton.Content = new Image() { Source = ResetImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
             FourthIconButton.Content = new Image() { Source = SyncImage, HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Center };
         }
@@ -88,8 +88,8 @@ namespace zalrator.WireInConduit.Revit.Views
         /// <summary>
         /// These properties read the resource each time they are used instead of caching an image.
         /// </summary>
-        private ImageSource SelectedImage => Resource.Select.GetBitmapSource();
-        private ImageSource SetImage => Resource.Paint.GetBitmapSource();
+        private ImageSource SelectImage => Resource.Select.GetBitmapSource();
+        private ImageSource PaintImage => Resource.Paint.GetBitmapSource();
         private ImageSource ResetImage => Resource.Reset.GetBitmapSource();
         private ImageSource SyncImage => Resource.Sync.GetBitmapSource();
     }
