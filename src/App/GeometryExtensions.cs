@@ -96,36 +96,36 @@ namespace App
         /// edges. It then passes every face-mesh vertex and edge tessellation point through the
         /// instance transform.
         /// </summary>
-        private static void FindSymbolGeo(Element e, Options options)
+        private static void FindSymbolGeo(Element element, Options options)
         {
-            Autodesk.Revit.DB.GeometryElement geomElem = e.get_Geometry(options);
-            foreach (GeometryObject obj in geomElem)
+            Autodesk.Revit.DB.GeometryElement geomElem = element.get_Geometry(options);
+            foreach (GeometryObject geoObj in geomElem)
             {
-                GeometryInstance geoInst = obj as GeometryInstance;
+                GeometryInstance geoInst = geoObj as GeometryInstance;
                 if (null != geoInst)
                 {
-                    foreach (GeometryObject o in geoInst.SymbolGeometry)
+                    foreach (GeometryObject symbolObj in geoInst.SymbolGeometry)
                     {
-                        Solid solid = o as Solid;
+                        Solid solid = symbolObj as Solid;
                         if (null == solid) continue;
                         if (solid.Faces.Size == 0 || solid.Edges.Size == 0) continue;
                         Transform solidTransform = geoInst.Transform;
 
-                        foreach (Face f in solid.Faces)
+                        foreach (Face face in solid.Faces)
                         {
-                            Mesh m = f.Triangulate();
-                            foreach (XYZ v in m.Vertices)
+                            Mesh mesh = face.Triangulate();
+                            foreach (XYZ vertex in mesh.Vertices)
                             {
-                                solidTransform.OfPoint(v);
+                                solidTransform.OfPoint(vertex);
                             }
                         }
 
-                        foreach (Edge e2 in solid.Edges)
+                        foreach (Edge edge in solid.Edges)
                         {
-                            IList<XYZ> p = e2.Tessellate();
-                            foreach (XYZ v in p)
+                            IList<XYZ> points = edge.Tessellate();
+                            foreach (XYZ point in points)
                             {
-                                solidTransform.OfPoint(v);
+                                solidTransform.OfPoint(point);
                             }
                         }
                     }
