@@ -15,21 +15,21 @@ namespace App
         public static void ReportElementPlacement(this Document doc, Element element)
         {
             XYZ point = new XYZ();
-            double fAngle = 0.5;
+            double rotation = 0.5;
             {
-                if (element.Location is LocationPoint loc)
+                if (element.Location is LocationPoint locationPoint)
                 {
-                    point = loc.Point;
+                    point = locationPoint.Point;
                     // Rotation is wrapped into one turn before it is printed in degrees. A
                     // rotation of 7.0 rad becomes about 0.717 rad and prints as about 41.1, while
                     // a negative value keeps its sign because % does.
-                    fAngle = loc.Rotation % (2 * System.Math.PI);
-                    System.Console.WriteLine(string.Format("{0}", fAngle.Degrees()));
+                    rotation = locationPoint.Rotation % (2 * System.Math.PI);
+                    System.Console.WriteLine(string.Format("{0}", rotation.Degrees()));
                 }
 
-                if (element.Location is LocationCurve loc2)
+                if (element.Location is LocationCurve locationCurve)
                 {
-                    XYZ p0 = loc2.Curve.GetEndPoint(0);
+                    XYZ start = locationCurve.Curve.GetEndPoint(0);
                 }
 
                 if (element is FamilyInstance instance)
@@ -37,7 +37,7 @@ namespace App
                     Transform t = instance.GetTransform();
                     XYZ hand = instance.HandOrientation;
                     XYZ facing = instance.FacingOrientation;
-                    XYZ o2 = t.Origin;
+                    XYZ origin = t.Origin;
 
                     System.Console.WriteLine(string.Format("{0}", t.BasisX));
                     System.Console.WriteLine(string.Format("{0}", t.BasisY));
@@ -77,10 +77,10 @@ namespace App
                         // For an orthonormal transform, r.Inverse undoes the tilt and lays BasisX
                         // and BasisY flat in the XY plane. Atan2 of their Y and X parts then gives
                         // each one's heading in degrees, from -180 to 180.
-                        var d1 = r.Inverse.OfVector(t.BasisX);
-                        var d2 = r.Inverse.OfVector(t.BasisY);
-                        System.Console.WriteLine(string.Format("{0}", System.Math.Atan2(d1.Y, d1.X).Degrees()));
-                        System.Console.WriteLine(string.Format("{0}", System.Math.Atan2(d2.Y, d2.X).Degrees()));
+                        var flatBasisX = r.Inverse.OfVector(t.BasisX);
+                        var flatBasisY = r.Inverse.OfVector(t.BasisY);
+                        System.Console.WriteLine(string.Format("{0}", System.Math.Atan2(flatBasisX.Y, flatBasisX.X).Degrees()));
+                        System.Console.WriteLine(string.Format("{0}", System.Math.Atan2(flatBasisY.Y, flatBasisY.X).Degrees()));
                     }
 
                     System.Console.WriteLine(string.Format("{0}", t.Inverse.OfVector(t.BasisX)));
@@ -111,7 +111,7 @@ namespace App
                     System.Console.WriteLine(string.Format("{0}", t.Inverse.OfVector(t.BasisY)));
                     System.Console.WriteLine(string.Format("{0}", t.Inverse.OfVector(t.BasisZ)));
 
-                    System.Console.WriteLine(string.Format("{0}", t.Degrees()));
+                    System.Console.WriteLine(string.Format("{0}", t.MappedXAngle()));
                     System.Console.WriteLine(string.Format("{0}", t.AngleXYZ()));
 
                     // AngleOnPlaneTo measures a sweep about the given normal from 0 to 360
@@ -121,7 +121,7 @@ namespace App
                     System.Console.WriteLine(string.Format("{0}", XYZ.BasisZ.AngleOnPlaneTo(t.BasisX, t.BasisY).Degrees()));
                     hand.AngleOnPlaneTo(t.BasisX, t.BasisZ);
 
-                    Line line = Line.CreateUnbound(o2, t.BasisZ);
+                    Line line = Line.CreateUnbound(origin, t.BasisZ);
                 }
             }
         }
@@ -129,7 +129,7 @@ namespace App
         /// <summary>
         /// Maps world X through t's linear part and returns its angle to t.BasisX, in radians.
         /// </summary>
-        private static double Degrees(this Transform t)
+        private static double MappedXAngle(this Transform t)
         {
             return t.OfVector(XYZ.BasisX).AngleTo(t.BasisX);
         }
@@ -150,20 +150,20 @@ namespace App
         /// Gives the direction angles of one vector to each world axis, in radians. For (1, 1, 0)
         /// they are pi/4, pi/4 and pi/2.
         /// </summary>
-        private static XYZ BasisAngleXYZ(this XYZ p)
+        private static XYZ BasisAngleXYZ(this XYZ vector)
         {
-            double a = XYZ.BasisX.AngleTo(p);
-            double b = XYZ.BasisY.AngleTo(p);
-            double c = XYZ.BasisZ.AngleTo(p);
+            double a = XYZ.BasisX.AngleTo(vector);
+            double b = XYZ.BasisY.AngleTo(vector);
+            double c = XYZ.BasisZ.AngleTo(vector);
             return new XYZ(a, b, c);
         }
 
         /// <summary>
         /// Converts radians to degrees, so pi/2 gives 90.
         /// </summary>
-        private static double Degrees(this double d)
+        private static double Degrees(this double radians)
         {
-            return d * 180 / System.Math.PI;
+            return radians * 180 / System.Math.PI;
         }
     }
 }
