@@ -21,10 +21,10 @@ namespace zalrator.WireInConduit.Extensions
         /// </summary>
         public static double UnitsConvertFactorLength(Document document)
         {
-            var u = document.GetUnits();
+            var units = document.GetUnits();
             UnitType spec = UnitType.UT_Length;
-            DisplayUnitType theUnit = u.GetFormatOptions(spec).DisplayUnits;
-            return UnitUtils.ConvertFromInternalUnits(1.0, theUnit);
+            DisplayUnitType displayUnit = units.GetFormatOptions(spec).DisplayUnits;
+            return UnitUtils.ConvertFromInternalUnits(1.0, displayUnit);
         }
 
         /// <summary>
@@ -33,10 +33,10 @@ namespace zalrator.WireInConduit.Extensions
         /// </summary>
         public static double UnitsConvertFactor(Document document, Definition definition)
         {
-            var u = document.GetUnits();
+            var units = document.GetUnits();
             UnitType spec = definition.UnitType;
-            DisplayUnitType theUnit = u.GetFormatOptions(spec).DisplayUnits;
-            return UnitUtils.ConvertFromInternalUnits(1.0, theUnit);
+            DisplayUnitType displayUnit = units.GetFormatOptions(spec).DisplayUnits;
+            return UnitUtils.ConvertFromInternalUnits(1.0, displayUnit);
         }
 
         /// <summary>
@@ -45,10 +45,10 @@ namespace zalrator.WireInConduit.Extensions
         /// </summary>
         public static string UnitsConvertLabel(Document document, Definition definition)
         {
-            var u = document.GetUnits();
+            var units = document.GetUnits();
             UnitType spec = definition.UnitType;
-            FormatOptions format = u.GetFormatOptions(spec);
-            DisplayUnitType theUnit = format.DisplayUnits;
+            FormatOptions format = units.GetFormatOptions(spec);
+            DisplayUnitType displayUnit = format.DisplayUnits;
             return LabelUtils.GetLabelFor(format.UnitSymbol);
         }
 
