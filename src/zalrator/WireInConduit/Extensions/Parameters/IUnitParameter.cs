@@ -12,7 +12,7 @@ namespace zalrator.WireInConduit.Extensions.Parameters
         string Name { get; set; }
         Guid Guid { get; }
         object Value { get; set; }
-        void Create(Document Document);
+        void Create(Document document);
     }
 
     /// <summary>

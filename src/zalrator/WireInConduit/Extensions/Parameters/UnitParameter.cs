@@ -129,9 +129,9 @@ namespace zalrator.WireInConduit.Extensions.Parameters
         /// <summary>
         /// Creates the shared parameter in the given document from this definition's settings.
         /// </summary>
-        public void Create(Document Document)
+        public void Create(Document document)
         {
-            UnitSymbols.AddSharedParameter(Document, this);
+            UnitSymbols.AddSharedParameter(document, this);
         }
 
         public UnitSymbol UnitSymbol

@@ -48,12 +48,12 @@ namespace zalrator.WireInConduit.Extensions.Parameters
         private readonly Element element;
         private readonly Parameter parameter;
 
-        public UnitParameterFactory2(Element Element, IUnitParameter UnitParameter)
+        public UnitParameterFactory2(Element element, IUnitParameter unitParameter)
         {
-            this.element = Element;
+            this.element = element;
             // The lookup result is stored as returned and may be null.
-            this.parameter = Element.LookupParameter(UnitParameter.Name);
-            this.unitParameter = UnitParameter;
+            this.parameter = element.LookupParameter(unitParameter.Name);
+            this.unitParameter = unitParameter;
         }
 
         public IUnitParameter UnitParameter
