@@ -27,9 +27,8 @@ namespace App
             // null.
             if (GlobalParametersManager.AreGlobalParametersAllowed(document))
             {
-                GlobalParameterService globalParameterService = new GlobalParameterService();
                 // The value is passed untyped, so it must suit the chosen parameter type.
-                return globalParameterService.Create(document, new GlobalParameterSetting()
+                return new GlobalParameterService().Create(document, new GlobalParameterSetting()
                 {
                     Name = name,
                     Type = parameterType,

@@ -89,8 +89,7 @@ namespace zalrator.WireInConduit.Extensions.Parameters
         /// </summary>
         public static void AddSharedParameter<T>(this Document document, UnitParameter<T> unitParameter)
         {
-            SharedParameterService parameterService = new SharedParameterService();
-            parameterService.Create(document, new SharedParameterSetting()
+            new SharedParameterService().Create(document, new SharedParameterSetting()
             {
                 Guid = unitParameter.Guid,
                 Name = unitParameter.Name,
