@@ -20,7 +20,7 @@ namespace zalrator.Revit.ExtensibleParameter.Services
             var categories = new CategorySet();
             foreach (var category in setting.Categories)
                 categories.Insert(Category.GetCategory(document, category));
-            ElementBinding binding = setting.Instance ? (ElementBinding)new InstanceBinding(categories) : new TypeBinding(categories);
+            ElementBinding binding = setting.Instance ? new InstanceBinding(categories) : new TypeBinding(categories);
             return document.ParameterBindings.Insert(definition, binding, setting.Group);
         }
     }
