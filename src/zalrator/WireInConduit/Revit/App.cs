@@ -29,9 +29,9 @@ namespace zalrator.WireInConduit.Revit
         public Result OnStartup(UIControlledApplication application)
         {
             var panel = application.CreateRibbonPanel("Wire In Conduit");
-            var assembly = typeof(App).Assembly.Location;
+            var assemblyPath = typeof(App).Assembly.Location;
             foreach (var command in Commands)
-                panel.AddItem(new PushButtonData(command.Item1.Name, command.Item2, assembly, command.Item1.FullName));
+                panel.AddItem(new PushButtonData(command.Item1.Name, command.Item2, assemblyPath, command.Item1.FullName));
             return Result.Succeeded;
         }
 

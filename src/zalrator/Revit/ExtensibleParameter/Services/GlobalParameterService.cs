@@ -36,7 +36,7 @@ namespace zalrator.Revit.ExtensibleParameter.Services
                 case ParameterValue parameterValue: return parameterValue;
                 case double number: return new DoubleParameterValue(number);
                 case int integer: return new IntegerParameterValue(integer);
-                case bool flag: return new IntegerParameterValue(flag ? 1 : 0);
+                case bool yesNo: return new IntegerParameterValue(yesNo ? 1 : 0);
                 case string text: return new StringParameterValue(text);
                 case ElementId elementId: return new ElementIdParameterValue(elementId);
                 default: throw new ArgumentException("A global parameter cannot hold this value.");

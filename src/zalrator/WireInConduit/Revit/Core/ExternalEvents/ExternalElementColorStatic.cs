@@ -42,13 +42,13 @@ namespace zalrator.WireInConduit.Revit.Core.ExternalEvents
                 colored.Remove(old);
             }
             var view = document.ActiveView;
-            foreach (var color in colors)
+            foreach (var elementColor in colors)
             {
                 var settings = new OverrideGraphicSettings();
-                if (lines) settings.SetProjectionLineColor(color.Value);
-                if (surface) settings.SetSurfaceForegroundPatternColor(color.Value);
-                view.SetElementOverrides(color.Key, settings);
-                colored.Add((view, color.Key));
+                if (lines) settings.SetProjectionLineColor(elementColor.Value);
+                if (surface) settings.SetSurfaceForegroundPatternColor(elementColor.Value);
+                view.SetElementOverrides(elementColor.Key, settings);
+                colored.Add((view, elementColor.Key));
             }
             if (SelectElements)
                 uiDocument.Selection.SetElementIds(colors.Keys.ToList());
