@@ -472,7 +472,7 @@ namespace zalrator.WireInConduit.Tests
         private readonly StandInModel model = new StandInModel();
 
         [Fact]
-        public void LogBodyCellOverridesWritesALinePerSummaryCell()
+        public void LogSummaryCellOverridesWritesALinePerCell()
         {
             var schedule = ViewSchedule.CreateSchedule(model.Document, new ElementId(OST_ElectricalCircuit));
             schedule.Definition.AddFieldWithHeading(Count);
@@ -480,10 +480,10 @@ namespace zalrator.WireInConduit.Tests
             schedule.Definition.AddParameterField(Instance, new ElementId(RBS_ELEC_APPARENT_CURRENT_PARAM));
             var summary = schedule.GetTableData().GetSectionData(SectionType.Summary);
 
-            Assert.Equal(3, HelpersConsoleCollection.Lines(schedule.LogBodyCellOverrides).Length);
+            Assert.Equal(3, HelpersConsoleCollection.Lines(schedule.LogSummaryCellOverrides).Length);
             summary.InsertRow(1);
             summary.InsertRow(1);
-            Assert.Equal(9, HelpersConsoleCollection.Lines(schedule.LogBodyCellOverrides).Length);
+            Assert.Equal(9, HelpersConsoleCollection.Lines(schedule.LogSummaryCellOverrides).Length);
         }
 
         [Fact]

@@ -309,7 +309,7 @@ namespace App
             field.SetStyle(style);
         }
 
-        public static void LogBodyCellOverrides(this ViewSchedule schedule)
+        public static void LogSummaryCellOverrides(this ViewSchedule schedule)
         {
             // Writes one log line per cell of the summary section, stating whether that cell's
             // style may be overridden.
