@@ -48,15 +48,15 @@ namespace App
                     System.Console.WriteLine(string.Format("{0}", t.AngleXYZ()));
                     System.Console.WriteLine(string.Format("{0}", t.Inverse.OfVector(t.AngleXYZ())));
 
-                    // y is the axis Z cross BasisZ, and angle is the tilt between BasisZ and world
-                    // Z, so rotating by angle about y takes world Z onto BasisZ. For BasisZ = X, y
+                    // tiltAxis is the axis Z cross BasisZ, and angle is the tilt between BasisZ and world
+                    // Z, so rotating by angle about tiltAxis takes world Z onto BasisZ. For BasisZ = X, tiltAxis
                     // = Y and angle is 90 degrees. When BasisZ is parallel to Z, the axis has zero
                     // length and the block is skipped.
-                    XYZ y = t.BasisZ.CrossProduct(-XYZ.BasisZ);
+                    XYZ tiltAxis = t.BasisZ.CrossProduct(-XYZ.BasisZ);
                     double angle = t.BasisZ.AngleTo(XYZ.BasisZ);
-                    if (!y.IsZeroLength())
+                    if (!tiltAxis.IsZeroLength())
                     {
-                        Transform r = Transform.CreateRotationAtPoint(y, angle, XYZ.Zero);
+                        Transform r = Transform.CreateRotationAtPoint(tiltAxis, angle, XYZ.Zero);
 
                         System.Console.WriteLine(string.Format("{0}", r.BasisX));
                         System.Console.WriteLine(string.Format("{0}", r.BasisY));
@@ -93,7 +93,7 @@ namespace App
                     System.Console.WriteLine(string.Format("{0}", XYZ.BasisY.AngleTo(t.BasisY).Degrees()));
                     System.Console.WriteLine(string.Format("{0}", XYZ.BasisZ.AngleTo(t.BasisZ).Degrees()));
 
-                    var up = new XYZ(1, 1, 0);
+                    var diagonal = new XYZ(1, 1, 0);
 
                     System.Console.WriteLine(string.Format("{0}", XYZ.BasisZ.CrossProduct(t.BasisZ)));
                     System.Console.WriteLine(string.Format("{0}", t.BasisZ.BasisAngleXYZ()));
