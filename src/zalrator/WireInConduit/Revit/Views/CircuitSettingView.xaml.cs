@@ -82,7 +82,7 @@ namespace zalrator.WireInConduit.Revit.Views
 
         public void SetDataGridSetting()
         {
-            this.CircuitGrid.EnableBidingBackGround();
+            this.CircuitGrid.EnableBindingBackground();
             this.PreviewKeyDown += CircuitSettingView_PreviewKeyDown;
         }
 

@@ -97,7 +97,7 @@ namespace zalrator.WireInConduit.Revit.Models.Custom
         /// Clears the alternating tint and binds each row's background to an item property named in
         /// the string table, adding the setter to the RowStyle created in ConfigStyle.
         /// </summary>
-        public void EnableBidingBackGround() 
+        public void EnableBindingBackground() 
         {
             this.CanUserSortColumns = true;
             AlternatingRowBackground = null;
