@@ -89,14 +89,14 @@ namespace zalrator.WireInConduit.Revit.Models.Model
             _DItype = new ParameterFactory<string>(electricalSystem, Parameters.DI_Type.Guid);
             _DIshort = new ParameterFactory<double>(electricalSystem, Parameters.DI_Short_Circuit.Guid);
 
-            _DRgroup = new ParameterFactory<int>(electricalSystem, Parameters.DR_Group.Guid); ;
-            _DRcurrent = new ParameterFactory<double>(electricalSystem, Parameters.DR_Current.Guid); ;
-            _DRtype = new ParameterFactory<string>(electricalSystem, Parameters.DR_Type.Guid); ;
-            _DRprotection = new ParameterFactory<double>(electricalSystem, Parameters.DR_Protection.Guid); ;
-            _DRpoles = new ParameterFactory<int>(electricalSystem, Parameters.DR_Poles.Guid); ;
+            _DRgroup = new ParameterFactory<int>(electricalSystem, Parameters.DR_Group.Guid);
+            _DRcurrent = new ParameterFactory<double>(electricalSystem, Parameters.DR_Current.Guid);
+            _DRtype = new ParameterFactory<string>(electricalSystem, Parameters.DR_Type.Guid);
+            _DRprotection = new ParameterFactory<double>(electricalSystem, Parameters.DR_Protection.Guid);
+            _DRpoles = new ParameterFactory<int>(electricalSystem, Parameters.DR_Poles.Guid);
 
-            _DRDIcurrent = new ParameterFactory<double>(electricalSystem, Parameters.DR_DI_Current.Guid); ;
-            _DRDItype = new ParameterFactory<string>(electricalSystem, Parameters.DR_DI_Type.Guid); ;
+            _DRDIcurrent = new ParameterFactory<double>(electricalSystem, Parameters.DR_DI_Current.Guid);
+            _DRDItype = new ParameterFactory<string>(electricalSystem, Parameters.DR_DI_Type.Guid);
             _DRDIshort = new ParameterFactory<double>(electricalSystem, Parameters.DR_DI_Short_Circuit.Guid);
 
             _DPScurrent = new ParameterFactory<double>(electricalSystem, Parameters.DPS_Current.Guid);
